@@ -1,8 +1,5 @@
 using System.Xml.Serialization;
 using System.Runtime.CompilerServices;
-using ElneRel.SmartDispo.BusinessObjects.Entities;
-using ElneRel.SmartDispo.BusinessObjects.Process;
-using ElneRel.SmartDispo.BusinessObjects.Events;
 
 namespace ElneRel.SmartDispo.BusinessObjects
 {

@@ -1,9 +1,5 @@
 using System.Xml.Serialization;
 using System.Runtime.CompilerServices;
-using ElneRel.SmartDispo.BusinessObjects.Entities;
-using ElneRel.SmartDispo.BusinessObjects.Process;
-using ElneRel.SmartDispo.BusinessObjects.Events;
-using ElneRel.SmartDispo.BusinessObjects.Dispo;
 
 namespace ElneRel.SmartDispo.BusinessObjects
 {

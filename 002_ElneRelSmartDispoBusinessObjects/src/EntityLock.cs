@@ -1,4 +1,3 @@
-using ElneRel.OnlineFramework.BusinessObjects;
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;

@@ -10,6 +10,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
     iuDays,
     iuWeeks,
     iuMonths,
-    iuYears
+    iuYears,
+    iuKilometers
   }
 }

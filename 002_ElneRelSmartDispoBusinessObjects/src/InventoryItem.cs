@@ -753,7 +753,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
             get { return (this.EntityTypeEnum == EntityTypes.etUser && Common.DatabaseHelper != null) ? Common.DatabaseHelper.GetUser(this._EntityID) : null; }
             // Clearing sets the type to unknown and the ID to -1 together, so EntityRef never
             // refers to a stale user.
-            set { this.EntityTypeEnum = value != null ? EntityTypes.etUser : EntityTypes.etUnknown; this.EntityID = value != null ? value.UserID : -1; }
+            set { this.EntityTypeEnum = value != null ? EntityTypes.etUser : EntityTypes.etInvalid; this.EntityID = value != null ? value.UserID : -1; }
         }
         [IgnoreDataMember, XmlIgnore]
         public UserGroup Group
@@ -761,7 +761,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
             // A group is looked up only when the stored type says group, so a user ID is never
             // read as a group ID.
             get { return (this.EntityTypeEnum == EntityTypes.etUserGroup && Common.DatabaseHelper != null) ? (UserGroup)Common.DatabaseHelper.GetEntity(EntityTypes.etUserGroup, this._EntityID) : null; }
-            set { this.EntityTypeEnum = value != null ? EntityTypes.etUserGroup : EntityTypes.etUnknown; this.EntityID = value != null ? value.UserGroupID : -1; }
+            set { this.EntityTypeEnum = value != null ? EntityTypes.etUserGroup : EntityTypes.etInvalid; this.EntityID = value != null ? value.UserGroupID : -1; }
         }
         [IgnoreDataMember, XmlIgnore]
         public EntityBase Entity

@@ -193,7 +193,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
                 // date/time. Any other condition type leaves dateOk false and the result is null.
                 switch (co.ConditionType)
                 {
-                    case ConditionTypes.ctDate:
+                    case ConditionTypes.ctNow:
                         dateOk = true;
                         break;
 
@@ -287,7 +287,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
 
                 switch (co.ConditionType)
                 {
-                    case ConditionTypes.ctDate:
+                    case ConditionTypes.ctNow:
                         dateOk = true;
                         break;
 
@@ -447,7 +447,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
                         }
                         break;
 
-                    case ConditionTypes.ctDate:
+                    case ConditionTypes.ctNow:
                         return dbl;
                 }
 
@@ -461,7 +461,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
                         switch (co.IntervallUnit)
                         {
                             case IntervallUnits.iuKilometers:
-                            case IntervallUnits.iuUnits:
+                            case IntervallUnits.iuFloatValue:
                                 v += co.Intervall.Value;
                                 break;
                         }
@@ -536,7 +536,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
                         }
                         break;
 
-                    case ConditionTypes.ctDate:
+                    case ConditionTypes.ctNow:
                         return dbl;
                 }
 
@@ -548,7 +548,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
                         switch (co.IntervallUnit)
                         {
                             case IntervallUnits.iuKilometers:
-                            case IntervallUnits.iuUnits:
+                            case IntervallUnits.iuFloatValue:
                                 v += co.Intervall.Value;
                                 break;
                         }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using System.Data.SqlTypes;
 using System.Data.Common;
-using System.Drawing.Imaging;
 
 using System.Runtime.Serialization;
 using System.Xml.Serialization;

@@ -157,9 +157,9 @@ namespace ElneRel.SmartDispo.BusinessObjects
                 if (_ConditionType != value)
                 {
                     _ConditionType = value;
-                    // Comparing against a fixed value needs no current attribute, so the link is
+                    // Comparing against the current date needs no current attribute, so the link is
                     // dropped to keep stored data consistent.
-                    if (_ConditionType == ElneRel.SmartDispo.BusinessObjects.ConditionTypes.ctValue)
+                    if (_ConditionType == ElneRel.SmartDispo.BusinessObjects.ConditionTypes.ctNow)
                     {
                         CurrentAttributeType = null;
                     }

@@ -103,7 +103,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
             _title = string.Empty;
             _comments = string.Empty;
             // The user starts with the default client flags and expert inventory allowed.
-            _AllowedClients = (int)AllowedClientTypes.Default;
+            _AllowedClients = (int)AllowedClientTypes.AllowAll;
             _AllowExpertInventory = true;
 
             _resourceRights = new List<ResourceRights>();
@@ -232,7 +232,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
         }
 
         /// <summary>
-        /// Adds one entry per resource type except rtUnknown, all with no access, but only when the
+        /// Adds one entry per resource type except rtInvalid, all with no access, but only when the
         /// list is empty. A partly filled list is left as it is.
         /// </summary>
         public void InitResourceRights()
@@ -241,7 +241,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
             {
                 foreach (ResourceTypes t in Enum.GetValues(typeof(ResourceTypes)))
                 {
-                    if (t != ResourceTypes.rtUnknown)
+                    if (t != ResourceTypes.rtInvalid)
                     {
                         ResourceRights.Add(new ResourceRights { Access = (uint)AccessTypes.atNone, Resource = (int)t });
                     }
@@ -258,7 +258,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
         {
             foreach (ResourceTypes t in Enum.GetValues(typeof(ResourceTypes)))
             {
-                if (t != ResourceTypes.rtUnknown)
+                if (t != ResourceTypes.rtInvalid)
                 {
                     bool exists = false;
                     // Only the first match counts, so duplicate entries already in the list are

@@ -141,7 +141,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
             {
                 foreach (ResourceTypes t in Enum.GetValues(typeof(ResourceTypes)))
                 {
-                    if (t != ResourceTypes.rtUnknown)
+                    if (t != ResourceTypes.rtInvalid)
                     {
                         ResourceRights.Add(new ResourceRights { Access = (uint)AccessTypes.atNone, Resource = (int)t });
                     }
@@ -151,7 +151,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
 
         /// <summary>
         /// Replaces every existing right, including custom ones, with visible, add and write-all
-        /// access for each resource type except rtUnknown.
+        /// access for each resource type except rtInvalid.
         /// </summary>
         public void InitDefaultRights()
         {
@@ -159,7 +159,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
 
             foreach (ResourceTypes t in Enum.GetValues(typeof(ResourceTypes)))
             {
-                if (t != ResourceTypes.rtUnknown)
+                if (t != ResourceTypes.rtInvalid)
                 {
                     ResourceRights.Add(new ResourceRights { Access = (uint)(AccessTypes.atVisible | AccessTypes.atAdd | AccessTypes.atWriteAll), Resource = (int)t });
                 }
@@ -174,7 +174,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
         {
             foreach (ResourceTypes t in Enum.GetValues(typeof(ResourceTypes)))
             {
-                if (t != ResourceTypes.rtUnknown)
+                if (t != ResourceTypes.rtInvalid)
                 {
                     bool exists = false;
                     foreach (ResourceRights rr in ResourceRights)
