@@ -208,10 +208,10 @@ namespace MetaService
     [GeneratedCode("Microsoft.Tools.ServiceModel.Svcutil", "2.1.0")]
     [DataContract(Name = "CreateEnumerationRequest", Namespace = "http://schemas.datacontract.org/2004/07/ElneRel.SmartDispo.Services.Requests")]
     internal partial class CreateEnumerationRequest : RequestBase {
-        private Enumerations EnumerationField;
+        private ElneRel.SmartDispo.BusinessObjects.Enumerations EnumerationField;
 
         [DataMember]
-        internal Enumerations Enumeration { get { return EnumerationField; } set { EnumerationField = value; } }
+        internal ElneRel.SmartDispo.BusinessObjects.Enumerations Enumeration { get { return EnumerationField; } set { EnumerationField = value; } }
 
         public CreateEnumerationRequest() { }
     }
@@ -220,10 +220,10 @@ namespace MetaService
     [GeneratedCode("Microsoft.Tools.ServiceModel.Svcutil", "2.1.0")]
     [DataContract(Name = "UpdateEnumerationRequest", Namespace = "http://schemas.datacontract.org/2004/07/ElneRel.SmartDispo.Services.Requests")]
     internal partial class UpdateEnumerationRequest : RequestBase {
-        private Enumerations EnumerationField;
+        private ElneRel.SmartDispo.BusinessObjects.Enumerations EnumerationField;
 
         [DataMember]
-        internal Enumerations Enumeration { get { return EnumerationField; } set { EnumerationField = value; } }
+        internal ElneRel.SmartDispo.BusinessObjects.Enumerations Enumeration { get { return EnumerationField; } set { EnumerationField = value; } }
 
         public UpdateEnumerationRequest() { }
     }

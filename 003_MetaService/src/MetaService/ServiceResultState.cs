@@ -1,0 +1,10 @@
+namespace MetaService {
+    
+    /// <summary>
+    /// ResponseBase.Status as compared without a cast (ServiceClient.10.cs, which imports MetaService).
+    /// </summary>
+    internal static class ServiceResultState {
+        
+        internal const int Succeeded = 1;
+    }
+}

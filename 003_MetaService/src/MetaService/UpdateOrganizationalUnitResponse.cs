@@ -1,0 +1,22 @@
+namespace MetaService {
+    using System.Runtime.Serialization;
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "2.1.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="UpdateOrganizationalUnitResponse", Namespace="http://schemas.datacontract.org/2004/07/ElneRel.SmartDispo.Services.Response" +
+        "s")]
+    internal class UpdateOrganizationalUnitResponse : ResponseBase {
+        
+        private ElneRel.SmartDispo.BusinessObjects.OrganizationalUnit OrganizationalUnitField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        internal ElneRel.SmartDispo.BusinessObjects.OrganizationalUnit OrganizationalUnit {
+            get {
+                return this.OrganizationalUnitField;
+            }
+            set {
+                this.OrganizationalUnitField = value;
+            }
+        }
+    }
+}
