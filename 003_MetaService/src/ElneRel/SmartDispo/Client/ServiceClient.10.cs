@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.ComponentModel;
 using System.ServiceModel;
 using ElneRel.SmartDispo.BusinessObjects;
-using ElneRel.SmartDispo.BusinessObjects.Cache;
 using MetaService;
 using System.Threading.Tasks;
 

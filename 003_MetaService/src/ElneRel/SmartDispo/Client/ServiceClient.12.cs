@@ -21,7 +21,7 @@ namespace ElneRel.SmartDispo.Client
         /// emitMetaServiceError, and an exception is only traced, so callers see false in both
         /// cases.
         /// </summary>
-        private async Task<bool> _UnlockEntity(EntityReference entity, bool async)
+        private async Task<bool> _UnlockEntity(EntityReference entity, bool async = false)
         {
             bool res = false;
 

@@ -247,8 +247,8 @@ namespace ElneRel.SmartDispo.Client {
                 // Relogin needs both a stored username and a stored password. They are stored only
                 // after a successful login, so before that, or after a login whose credentials
                 // were never accepted, it returns null without calling the service. A missing
-                // stored type falls back to ClientType.Client.
-                return Login(_lastUserName, _lastPassword, _lastType != null ? _lastType.Value : ClientType.Client, _lastVersion);
+                // stored type falls back to ClientType.stDesktop.
+                return Login(_lastUserName, _lastPassword, _lastType != null ? _lastType.Value : ClientType.stDesktop, _lastVersion);
             }
             return null;
         }

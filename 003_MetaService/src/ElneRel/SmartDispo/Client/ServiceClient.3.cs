@@ -10,8 +10,6 @@ namespace ElneRel.SmartDispo.Client
 {
     public partial class ServiceClient : PropertyNotifyBase, IDisposable
     {
-        AssetService.AssetPortalServiceClient assetClient;
-
         /// <summary>
         /// Shared body for the blocking and awaitable update. With async false nothing is awaited,
         /// so the returned task is already complete and the caller's .Result returns at once. Any

@@ -4,10 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using ElneRel.SmartDispo.BusinessObjects;
-using ElneRel.SmartDispo.SecureService;
-using ElneRel.SmartDispo.Cryptography;
 using System.Diagnostics;
-using ElneRel.SmartDispo.PrintService;
 using System.Net.Http.Headers;
 
 namespace ElneRel.SmartDispo.Client

@@ -11,9 +11,8 @@ using System.ServiceModel;
 using System.Collections.Generic;
 
 using ElneRel.SmartDispo.BusinessObjects;
-using ElneRel.SmartDispo.Client.FileService;
-using ElneRel.SmartDispo.Client.AssetService;
-using ElneRel.SmartDispo.Client.JournalService;
+using FileService;
+using AssetService;
 
 
 

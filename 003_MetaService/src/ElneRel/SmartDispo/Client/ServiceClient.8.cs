@@ -1,6 +1,10 @@
 using ElneRel.SmartDispo.BusinessObjects;
-using ElneRel.SmartDispo.MetaService;
+using MetaService;
+using System;
+using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
+using System.Threading.Tasks;
 
 namespace ElneRel.SmartDispo.Client
 {

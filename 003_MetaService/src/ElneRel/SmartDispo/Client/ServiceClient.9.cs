@@ -6,7 +6,7 @@ using DTO = ElneRel.SmartDispo.BusinessObjects;
 
 namespace ElneRel.SmartDispo.Client
 {
-    public partial class ServiceClient : ElneRel.SmartDispo.Client.PropertyNotifyBase, IDisposable
+    public partial class ServiceClient : PropertyNotifyBase, IDisposable
     {
         /// <summary>
         /// Looks up one tracker type by ID. It returns null on a service error, an exception, or an
@@ -724,7 +724,7 @@ namespace ElneRel.SmartDispo.Client
         /// </summary>
         public List<DTO.Category> GetCategoryTree(List<DTO.OrderByItem> orderBy)
         {
-            var task = _GetCategoryTree(orderBy);
+            var task = _GetCategoryTree(orderBy, false);
             return task.Result;
         }
 

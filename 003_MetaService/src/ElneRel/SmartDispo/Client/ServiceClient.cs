@@ -639,7 +639,6 @@ namespace ElneRel.SmartDispo.Client
 
 
 
-        public delegate void OnUploadFileHandler(string localFileName, UploadFileResponse Result);
         OnUploadFileHandler _onUploadFile;
 
         /// <summary>
@@ -786,6 +785,39 @@ namespace ElneRel.SmartDispo.Client
             }
         }
 
+        private void emitUserServiceError(string operationName, UserService.ResponseBase resp)
+        {
+            this.LastError_Message = resp.ErrorMessage;
+            this.LastError_Operation = operationName;
+            this.LastError_Service = "UserService";
+            this.LastError_StackTrace = resp.StackTrace;
+            this.LastError_Status = resp.Status;
+            Trace.WriteLine(this.LastError_Service + "::" + this.LastError_Operation + "(" + this.LastError_Status + "): " + this.LastError_Message);
+            switch (resp.Status)
+            {
+                case -10:
+                    if (this._onServiceError != null)
+                        CallDispatcherDelegate(this._onServiceError, new object[] { "UserService", operationName, resp.Status, resp.ErrorMessage, resp.StackTrace }, DispatcherPriority.Normal);
+                    break;
+                case -100:
+                    if (this._onSessionError != null)
+                        CallDispatcherDelegate(this._onSessionError, new object[] { "UserService", operationName, resp.Status, resp.ErrorMessage, resp.StackTrace }, DispatcherPriority.Normal);
+                    break;
+                case -200:
+                    if (this._onUserAlreadyExistsError != null)
+                        CallDispatcherDelegate(this._onUserAlreadyExistsError, new object[] { "UserService", operationName, resp.Status, resp.ErrorMessage, resp.StackTrace }, DispatcherPriority.Normal);
+                    break;
+                case -300:
+                    if (this._onPermissionError != null)
+                        CallDispatcherDelegate(this._onPermissionError, new object[] { "UserService", operationName, resp.Status, resp.ErrorMessage, resp.StackTrace }, DispatcherPriority.Normal);
+                    break;
+                case -400:
+                    if (this._onDatabaseError != null)
+                        CallDispatcherDelegate(this._onDatabaseError, new object[] { "UserService", operationName, resp.Status, resp.ErrorMessage, resp.StackTrace }, DispatcherPriority.Normal);
+                    break;
+            }
+        }
+
 
 
         public Location GetLocation(long locationID)
@@ -840,5 +872,118 @@ namespace ElneRel.SmartDispo.Client
         bool _inventoryRunning;
 
         LicenseInfo _license;
+
+        public User CurrentUser
+        {
+            get
+            {
+                return this._currentUser;
+            }
+            private set
+            {
+                this._currentUser = value;
+                OnPropertyChanged("CurrentUser");
+            }
+        }
+
+        public bool? ServiceUpdateAvailable
+        {
+            get
+            {
+                return this._serviceUpdateAvailable;
+            }
+            private set
+            {
+                this._serviceUpdateAvailable = value;
+                OnPropertyChanged("ServiceUpdateAvailable");
+            }
+        }
+
+        public string ServiceUpdateVersion
+        {
+            get
+            {
+                return this._serviceUpdateVersion;
+            }
+            private set
+            {
+                this._serviceUpdateVersion = value;
+                OnPropertyChanged("ServiceUpdateVersion");
+            }
+        }
+
+        public int ClientVersionState
+        {
+            get
+            {
+                return this._clientVersionState;
+            }
+            private set
+            {
+                this._clientVersionState = value;
+                OnPropertyChanged("ClientVersionState");
+            }
+        }
+
+        public string AvailableClientVersion
+        {
+            get
+            {
+                return this._availableClientVersion;
+            }
+            private set
+            {
+                this._availableClientVersion = value;
+                OnPropertyChanged("AvailableClientVersion");
+            }
+        }
+
+        public string ClientInstaller
+        {
+            get
+            {
+                return this._clientInstaller;
+            }
+            private set
+            {
+                this._clientInstaller = value;
+                OnPropertyChanged("ClientInstaller");
+            }
+        }
+
+        public LicenseInfo License
+        {
+            get
+            {
+                return this._license;
+            }
+            private set
+            {
+                this._license = value;
+                OnPropertyChanged("License");
+            }
+        }
+
+        public bool InventoryRunning
+        {
+            get
+            {
+                return this._inventoryRunning;
+            }
+            private set
+            {
+                this._inventoryRunning = value;
+                OnPropertyChanged("InventoryRunning");
+            }
+        }
+
+        /// <summary>
+        /// The server version as GetVersion reports it.
+        /// </summary>
+        public class ServerVersion
+        {
+            public string Version { get; set; }
+            public string VersionType { get; set; }
+        }
     }
 }
