@@ -333,7 +333,7 @@ namespace SmartLoader {
 
     private async void LoadLoaderVersion() {
       var loaderVersion = await ClientCache.LoadLoaderVersion();
-      if (loaderVersion != null && loaderVersion.Status == ElneRel.SmartDispo.BusinessObjects.JobResultEnum.OK) {
+      if (loaderVersion != null && loaderVersion.Status == 1) {
         if (VersionFromString(loaderVersion.Version) > VersionFromString(this.AssemblyVersion)) {
           LoaderVersion = loaderVersion;
           HasUpdate = true;          
@@ -482,8 +482,8 @@ namespace SmartLoader {
         if (si != null) {
           ElneRel.SmartDispo.BusinessObjects.Loader.ClientInfo ci = ClientCache.GetClientInfo(si.ClientName);
           if (ci != null) {
-            client = new ServiceClient(ServerName);
-            ServiceClient.LoginResult loginResult = await client.LoginAsync(Username, Password, ClientType.SmartDispoClient, ci.Version);
+            client = new ServiceClient(ServerName, true);
+            User loginResult = await client.LoginAsync(Username, Password, ClientType.stDesktop, ci.Version);
             if (loginResult != null) {
               // read cookie              
               Dictionary<string, string> cookie = ParseCookie(client.SessionCookie);
@@ -643,7 +643,7 @@ namespace SmartLoader {
 
       ServiceClient client = null;
       try {
-        client = new ServiceClient(ServerName); 
+        client = new ServiceClient(ServerName, true); 
         ServiceClient.ServerVersion version = await client.GetVersionAsync();
         if (version == null) {
           ServerVersion = GetSR("Login_NoConnection");

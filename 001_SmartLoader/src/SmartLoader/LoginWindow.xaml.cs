@@ -15,6 +15,7 @@ namespace SmartLoader
         public LoginWindow()
         {
             InitializeComponent();
+            DataContext = new AppModel();
             ViewModel.PropertyChanged += ViewModel_PropertyChanged;
             PWDBox.Password = ViewModel.Password;
         }
