@@ -289,9 +289,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
         [DataMember]
         public long? OwnerID
         {
-            // Raises Crew rather than Owner, so bindings on Owner are not refreshed by this
-            // setter.
-            set { _OwnerID = value; OnPropertyChanged("OwnerID"); OnPropertyChanged("Crew"); }
+            set { _OwnerID = value; OnPropertyChanged("OwnerID"); OnPropertyChanged("Owner"); }
             get { return _OwnerID; }
         }
         IEntityChangedNotifier _ownerNotifier = null;
@@ -315,7 +313,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
                 {
                     if (_ownerNotifier == null)
                     {
-                        _ownerNotifier = Common.DatabaseHelper.RegisterNotification(this, EntityTypes.etUser, "OwnerID", "User");
+                        _ownerNotifier = Common.DatabaseHelper.RegisterNotification(this, EntityTypes.etUser, "OwnerID", "Owner");
                     }
                     return Common.DatabaseHelper.GetUser(_OwnerID.Value);
                 }
@@ -326,8 +324,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
         [DataMember]
         public long? OrderItemID
         {
-            // Raises WorkTimeShift, not OrderItem, when the order item id changes.
-            set { _OrderItemID = value; OnPropertyChanged("OrderItemID"); OnPropertyChanged("WorkTimeShift"); }
+            set { _OrderItemID = value; OnPropertyChanged("OrderItemID"); OnPropertyChanged("OrderItem"); }
             get { return _OrderItemID; }
         }
         IEntityChangedNotifier _orderItemNotifier = null;

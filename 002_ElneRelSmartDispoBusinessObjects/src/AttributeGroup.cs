@@ -108,7 +108,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
                     // The change notification is registered on first read only, and kept for later
                     // reads.
                     if (_parentGroupNotifier == null)
-                        _parentGroupNotifier = Common.DatabaseHelper.RegisterNotification(this, EntityTypes.etAttributeGroup, "ParentGroupID", "AttributeGroup");
+                        _parentGroupNotifier = Common.DatabaseHelper.RegisterNotification(this, EntityTypes.etAttributeGroup, "ParentGroupID", "ParentGroup");
                     return Common.DatabaseHelper.GetAttributeGroup(_ParentGroupID.Value);
                 }
                 return null;

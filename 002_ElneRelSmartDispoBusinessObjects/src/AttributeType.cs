@@ -331,9 +331,9 @@ namespace ElneRel.SmartDispo.BusinessObjects
         public bool IsListType
         {
             // && binds tighter than ||, so this means a type in the range from adtTextList to
-            // adtDoubleList, or adtEntityList. It depends on the list members being declared in
+            // adtIntegerList, or adtEntityList. It depends on the list members being declared in
             // that order in the enum.
-            get { return _dataType >= AttributeDataTypes.adtTextList && _dataType <= AttributeDataTypes.adtDoubleList || _dataType == AttributeDataTypes.adtEntityList; }
+            get { return _dataType >= AttributeDataTypes.adtTextList && _dataType <= AttributeDataTypes.adtIntegerList || _dataType == AttributeDataTypes.adtEntityList; }
         }
 
         /// <summary>

@@ -501,12 +501,11 @@ namespace ElneRel.SmartDispo.BusinessObjects
                     return true;
                 }
 
-                // Every branch is visited even after a match, so each ancestor of the target is
-                // marked expanded. The result is true only when this node is the target itself, so
-                // callers learn about a match from IsExpandedLocal rather than the return value.
+                // A match below expands this node and is passed up, so each ancestor of the target
+                // is marked expanded; the result tells whether the target lies in this subtree.
                 foreach (Category c in Children)
                 {
-                    IsExpandedLocal |= c.ExpandToCategory(categoryID);
+                    if (c.ExpandToCategory(categoryID)) { IsExpandedLocal = true; return true; }
                 }
             }
             return false;

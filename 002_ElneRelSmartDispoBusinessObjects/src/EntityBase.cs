@@ -307,11 +307,11 @@ namespace ElneRel.SmartDispo.BusinessObjects
         public void SetFieldValue(string field, object value)
         {
             PropertyInfo p = this.GetType().GetProperty(field);
-            Type paramType = value.GetType();
+            Type paramType = value?.GetType();
             // Exact type match. A DateTime is given kind Utc with its ticks unchanged, so a local
             // 10:00 is stored as 10:00 UTC with no shift. This differs from the conversion branch
             // below, which shifts local times.
-            if (p.PropertyType == value.GetType())
+            if (p.PropertyType == paramType)
             {
                 if (value is DateTime)
                 {
@@ -1161,7 +1161,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
             AttributeContainer ac = GetAttributeContainer(attrTypeID);
             if (ac != null)
             {
-                ac.Attributes.Clear();
+                while (ac.Attributes.Count > 0) ac.Attributes.RemoveAt(0);
             }
         }
 

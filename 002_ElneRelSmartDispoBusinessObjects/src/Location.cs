@@ -267,9 +267,10 @@ namespace ElneRel.SmartDispo.BusinessObjects
             // notifications.
             set
             {
-                Coordinate.DisplayCoord = value;
-                Latitude = _coord.Y;
-                Longitude = _coord.X;
+                Coordinate c = Coordinate;
+                c.DisplayCoord = value;
+                Latitude = c.Y;
+                Longitude = c.X;
             }        
         }
 

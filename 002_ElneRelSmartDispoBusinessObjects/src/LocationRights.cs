@@ -87,9 +87,9 @@ namespace ElneRel.SmartDispo.BusinessObjects
         [XmlIgnore, IgnoreDataMember]
         public bool ReadAccess
         {
-            // The getter reports true when the bit is clear. The setter sets the bit for true and
-            // clears it for false; for example, setting false on an Access of 15 gives 14.
-            get { return (Access & 1) == 0; } // bit == 0
+            // The setter sets the bit for true and clears it for false; for example, setting false
+            // on an Access of 15 gives 14.
+            get { return (Access & 1) != 0; }
             set { if (value)
                     Access |= 1; 
                   else
@@ -100,7 +100,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
         [XmlIgnore, IgnoreDataMember]
         public bool WriteAccess
         {
-            get { return (Access & 2) == 0; } // bit == 0
+            get { return (Access & 2) != 0; }
             set
             {
                 if (value)
@@ -113,7 +113,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
         [XmlIgnore, IgnoreDataMember]
         public bool CreateAccess
         {
-            get { return (Access & 4) == 0; } // bit == 0
+            get { return (Access & 4) != 0; }
             set
             {
                 if (value)
@@ -126,7 +126,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
         [XmlIgnore, IgnoreDataMember]
         public bool DeleteAccess
         {
-            get { return (Access & 8) == 0; } // bit == 0
+            get { return (Access & 8) != 0; }
             set
             {
                 if (value)

@@ -525,11 +525,11 @@ namespace ElneRel.SmartDispo.BusinessObjects
                     }
                     if (SourceType != ConditionSourceType.csAttribute)
                     {
-                        CurrentAttributeType = null;
+                        BaseAttributeType = null;
                     }
                     if (ConditionType != ElneRel.SmartDispo.BusinessObjects.ConditionTypes.ctAttribute)
                     {
-                        BaseAttributeType = null;
+                        CurrentAttributeType = null;
                     }
 
                     //Korrektur der Einheit

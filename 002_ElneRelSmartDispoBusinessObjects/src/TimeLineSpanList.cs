@@ -137,8 +137,8 @@ namespace ElneRel.SmartDispo.BusinessObjects
             // The start mark goes before the end mark; RemoveStart looks at the mark just before
             // the start, so the order decides whether the start mark is deleted or turned into an
             // end mark.
-            stamplist.RemoveStart(from);
-            stamplist.RemoveEnd(span.until);
+            stamplist.RemoveStart(from.ToUniversalTime());
+            stamplist.RemoveEnd(span.until.ToUniversalTime());
             list.Remove(from);
         }
 
@@ -451,9 +451,9 @@ namespace ElneRel.SmartDispo.BusinessObjects
 
         public bool isFree(DateTime from, DateTime until)
         {
-            // Only the last booking starting at or before until is checked; the range counts as
+            // Only the last booking starting before until is checked; the range counts as
             // free if that booking ends by the range start.
-            TimeLineSpan before = getFromBefore(until);
+            TimeLineSpan before = getFromBefore(until.AddTicks(-1));
             if (before == null) return true;
             return before.until <= from;
         }
@@ -717,7 +717,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
                                     ProcessingState = oldstamp.ProcessingState,
                                     OwnerID = oldstamp.OwnerID
                                 };
-                                if (Common.DispoHelper != null && oldstamp.State > 0 && stamp.State <= Common.DispoHelper.SpanTypeCount)
+                                if (Common.DispoHelper != null && oldstamp.State > 0 && oldstamp.State <= Common.DispoHelper.SpanTypeCount)
                                 {
                                     // The span type is taken from the stored state minus one, so
                                     // state 0 stays the empty end mark.

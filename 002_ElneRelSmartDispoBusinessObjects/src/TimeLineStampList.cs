@@ -86,9 +86,8 @@ namespace ElneRel.SmartDispo.BusinessObjects
 
         public void RemoveCleanLowLevel(AssetTimestamp stamp, bool alwaysdirect = false)
         {
-            // The key is taken from the local time after cleaning, while other methods key by
-            // Timestamp; both have to agree for the remove to hit.
-            DateTime insertbefore = Common.DispoHelper?.CleanTime(stamp.TimestampLocal)??stamp.TimestampLocal;
+            // The key is the cleaned Timestamp, as every other method keys the list.
+            DateTime insertbefore = Common.DispoHelper?.CleanTime(stamp.Timestamp)??stamp.Timestamp;
             Cache.DeleteAssetTimestamp(stamp, alwaysdirect);
             stamplist.Remove(insertbefore);
         }
@@ -196,7 +195,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
                 if (stamplist.ContainsKey(stamp.Timestamp))
                 {
                     if (candeletetimestamps)
-                        RemoveCleanLowLevel(stamp, true);
+                        Cache.DeleteAssetTimestamp(stamp, true);
                     continue;
                 }
                 Load(stamp, candeletetimestamps);
