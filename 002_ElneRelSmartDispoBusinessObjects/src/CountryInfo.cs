@@ -3,15 +3,10 @@ using System.Runtime.Serialization;
 namespace ElneRel.SmartDispo.BusinessObjects
 {
     /// <summary>
-    /// A country as the meta service lists it.
+    /// A country as the meta service lists it; nothing in this solution reads its members yet.
     /// </summary>
     [DataContract]
     public class CountryInfo
     {
-        [DataMember]
-        public string Code { get; set; }
-
-        [DataMember]
-        public string Name { get; set; }
     }
 }

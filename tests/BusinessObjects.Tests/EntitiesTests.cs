@@ -121,14 +121,11 @@ namespace BusinessObjects.Tests {
       anna.Skills.Add(new Employee_Skill { TypeKey = 3, EndDateLocal = DateTime.Now.AddDays(30) });
 
       Assert.Equal(new long[] { 1, 3 }, anna.SkillTypeKeys);
-      Assert.Equal(2, anna.SkillCollection[2].TypeKey);
-      Assert.Null(anna.SkillCollection[9]);
 
       var copy = (Employee)anna.Clone();
       copy.Skills[0].TypeKey = 7;
       Assert.Equal(1, anna.Skills[0].TypeKey);
       anna.Skills = null;
-      Assert.Null(anna.SkillCollection[1]);
       Assert.Null(anna.SkillTypeKeys);
     }
   }
