@@ -595,7 +595,7 @@ namespace SmartLoader {
               AppSettingsSmart.SetServerName(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), @"OBMENO\SMART\Config.xml"), ServerName);
               Process.Start(clientPathResult.Path);
             } else {
-              MessageBox.Show(GetSR("Login_LoginErrorMessage"), GetSR("Login_ClientError"), MessageBoxButton.OK, MessageBoxImage.Error);
+              MessageBox.Show(GetSR("Login_ClientErrorMessage"), GetSR("Login_ClientError"), MessageBoxButton.OK, MessageBoxImage.Error);
               return;
             }
 
@@ -690,7 +690,10 @@ namespace SmartLoader {
         return;
       if (!string.IsNullOrWhiteSpace(ServerName)) {
         Settings.RemoveKnownServer(ServerName);
+        if (string.Equals(Settings.Server, ServerName, StringComparison.OrdinalIgnoreCase))
+          Settings.Server = "";
         ServerName = "";
+        Settings.SaveSettings();
       }
     }
 
