@@ -383,92 +383,96 @@ namespace SmartLoader {
     }
 
     private async void SetBrand() {
-      ClientVersion = "";
-      ClientTooOld = false;
-      WindowTitle = string.Format(GetSR("Login_WindowTitle"), "OBMENO-SMART");
-      if (!string.IsNullOrWhiteSpace(ServerName)) {
-        ElneRel.SmartDispo.BusinessObjects.Loader.ServerInfo si = ClientCache.GetServerInfo(this.ServerName);                
-        if (si != null && si.Info != null) {
-          // Check Version
-          ElneRel.SmartDispo.BusinessObjects.Loader.ClientInfo ci = ClientCache.GetClientInfo(si.ClientName);          
-          if (ci != null) {
-            ClientVersion = ci.Version;
-            if (VersionFromString(ci.Version) <= VersionFromString("2.0.0.96")) {
-              ClientTooOld = true;
+      try {
+        ClientVersion = "";
+        ClientTooOld = false;
+        WindowTitle = string.Format(GetSR("Login_WindowTitle"), "OBMENO-SMART");
+        if (!string.IsNullOrWhiteSpace(ServerName)) {
+          ElneRel.SmartDispo.BusinessObjects.Loader.ServerInfo si = ClientCache.GetServerInfo(this.ServerName);                
+          if (si != null && si.Info != null) {
+            // Check Version
+            ElneRel.SmartDispo.BusinessObjects.Loader.ClientInfo ci = ClientCache.GetClientInfo(si.ClientName);          
+            if (ci != null) {
+              ClientVersion = ci.Version;
+              if (VersionFromString(ci.Version) <= VersionFromString("2.0.0.96")) {
+                ClientTooOld = true;
+              }
             }
-          }
 
-          WindowTitle = string.Format(GetSR("Login_WindowTitle"), si.Info.Title);
-          if (!string.IsNullOrWhiteSpace(si.Info.BackgroundColor)) {
-            BackgroundColor = (Color)ColorConverter.ConvertFromString(si.Info.BackgroundColor);
-          } else {
-            BackgroundColor = Colors.White;
-          }
-          if (!string.IsNullOrWhiteSpace(si.Info.ForegroundColorTop)) {
-            ForegroundColorTop = (Color)ColorConverter.ConvertFromString(si.Info.ForegroundColorTop);
-          } else {
-            ForegroundColorTop = Colors.Black;
-          }
-          FontSizeTop = si.Info.FontSizeTop > 0 ? si.Info.FontSizeTop : 18;
-          TopBold = si.Info.TopBold;
-          FontSizeBottom = si.Info.FontSizeBottom > 0 ? si.Info.FontSizeBottom : 11;
-          BottomBold = si.Info.BottomBold;
-          if (!string.IsNullOrWhiteSpace(si.Info.ForegroundColorBottom)) {
-            ForegroundColorBottom = (Color)ColorConverter.ConvertFromString(si.Info.ForegroundColorBottom);
-          } else {
-            ForegroundColorBottom = Colors.White;
-          }
-          if (!string.IsNullOrWhiteSpace(si.Info.ButtonNormalBackground)) {
-            ButtonNormalBackground = (Color)ColorConverter.ConvertFromString(si.Info.ButtonNormalBackground);
-          } else {
-            ButtonNormalBackground = Color.FromRgb(0xFF, 0xD0, 0x11);
-          }
-          if (!string.IsNullOrWhiteSpace(si.Info.ButtonNormalForeground)) {
-            ButtonNormalForeground = (Color)ColorConverter.ConvertFromString(si.Info.ButtonNormalForeground);
-          } else {
-            ButtonNormalForeground = Colors.Black;
-          }
-          if (!string.IsNullOrWhiteSpace(si.Info.ButtonHighlightBackground)) {
-            ButtonHighlightBackground = (Color)ColorConverter.ConvertFromString(si.Info.ButtonHighlightBackground);
-          } else {
-            ButtonHighlightBackground = Color.FromRgb(0xE1, 0x01, 0x09);
-          }
-          if (!string.IsNullOrWhiteSpace(si.Info.ButtonHighlightForeground)) {
-            ButtonHighlightForeground = (Color)ColorConverter.ConvertFromString(si.Info.ButtonHighlightForeground);
-          } else {
-            ButtonHighlightForeground = Colors.White;
-          }
+            WindowTitle = string.Format(GetSR("Login_WindowTitle"), si.Info.Title);
+            if (!string.IsNullOrWhiteSpace(si.Info.BackgroundColor)) {
+              BackgroundColor = (Color)ColorConverter.ConvertFromString(si.Info.BackgroundColor);
+            } else {
+              BackgroundColor = Colors.White;
+            }
+            if (!string.IsNullOrWhiteSpace(si.Info.ForegroundColorTop)) {
+              ForegroundColorTop = (Color)ColorConverter.ConvertFromString(si.Info.ForegroundColorTop);
+            } else {
+              ForegroundColorTop = Colors.Black;
+            }
+            FontSizeTop = si.Info.FontSizeTop > 0 ? si.Info.FontSizeTop : 18;
+            TopBold = si.Info.TopBold;
+            FontSizeBottom = si.Info.FontSizeBottom > 0 ? si.Info.FontSizeBottom : 11;
+            BottomBold = si.Info.BottomBold;
+            if (!string.IsNullOrWhiteSpace(si.Info.ForegroundColorBottom)) {
+              ForegroundColorBottom = (Color)ColorConverter.ConvertFromString(si.Info.ForegroundColorBottom);
+            } else {
+              ForegroundColorBottom = Colors.White;
+            }
+            if (!string.IsNullOrWhiteSpace(si.Info.ButtonNormalBackground)) {
+              ButtonNormalBackground = (Color)ColorConverter.ConvertFromString(si.Info.ButtonNormalBackground);
+            } else {
+              ButtonNormalBackground = Color.FromRgb(0xFF, 0xD0, 0x11);
+            }
+            if (!string.IsNullOrWhiteSpace(si.Info.ButtonNormalForeground)) {
+              ButtonNormalForeground = (Color)ColorConverter.ConvertFromString(si.Info.ButtonNormalForeground);
+            } else {
+              ButtonNormalForeground = Colors.Black;
+            }
+            if (!string.IsNullOrWhiteSpace(si.Info.ButtonHighlightBackground)) {
+              ButtonHighlightBackground = (Color)ColorConverter.ConvertFromString(si.Info.ButtonHighlightBackground);
+            } else {
+              ButtonHighlightBackground = Color.FromRgb(0xE1, 0x01, 0x09);
+            }
+            if (!string.IsNullOrWhiteSpace(si.Info.ButtonHighlightForeground)) {
+              ButtonHighlightForeground = (Color)ColorConverter.ConvertFromString(si.Info.ButtonHighlightForeground);
+            } else {
+              ButtonHighlightForeground = Colors.White;
+            }
 
-          WriteableBitmap wimg = await ClientCache.GetLogo(si);
-          if (wimg != null) {
-            LogoImage = wimg;
-          } else {
-            LogoImage = new BitmapImage(new Uri(@"/SmartLoader;component/res/OBMENO-Logo3.png", UriKind.Relative));
-          }
-          wimg = await ClientCache.GetBackground(si);
-          if (wimg != null) {
-            BackgroundImage = wimg;
-          } else {
-            BackgroundImage = new BitmapImage(new Uri(@"/SmartLoader;component/res/Smart_Install_Background_small.jpg", UriKind.Relative));
-          }
+            WriteableBitmap wimg = await ClientCache.GetLogo(si);
+            if (wimg != null) {
+              LogoImage = wimg;
+            } else {
+              LogoImage = new BitmapImage(new Uri(@"/SmartLoader;component/res/OBMENO-Logo3.png", UriKind.Relative));
+            }
+            wimg = await ClientCache.GetBackground(si);
+            if (wimg != null) {
+              BackgroundImage = wimg;
+            } else {
+              BackgroundImage = new BitmapImage(new Uri(@"/SmartLoader;component/res/Smart_Install_Background_small.jpg", UriKind.Relative));
+            }
 
-          return; // All ok..
+            return; // All ok..
+          }
         }
+        // Default Brand
+        BackgroundImage = new BitmapImage(new Uri(@"/SmartLoader;component/res/Smart_Install_Background_small.jpg", UriKind.Relative));
+        LogoImage = new BitmapImage(new Uri(@"/SmartLoader;component/res/OBMENO-Logo3.png", UriKind.Relative));
+        BackgroundColor = Colors.White;
+        ForegroundColorTop = Colors.Black;
+        FontSizeTop = 18;
+        TopBold = false;
+        ForegroundColorBottom = Colors.White;
+        FontSizeBottom = 11;
+        BottomBold = false;
+        ButtonNormalBackground = Color.FromRgb(0xFF, 0xD0, 0x11);
+        ButtonNormalForeground = Colors.Black;
+        ButtonHighlightBackground = Color.FromRgb(0xE1, 0x01, 0x09);
+        ButtonHighlightForeground = Colors.White;
+      } catch (Exception ex) {
+        Trace.TraceError("Error applying brand: " + ex.ToString());
       }
-      // Default Brand
-      BackgroundImage = new BitmapImage(new Uri(@"/SmartLoader;component/res/Smart_Install_Background_small.jpg", UriKind.Relative));
-      LogoImage = new BitmapImage(new Uri(@"/SmartLoader;component/res/OBMENO-Logo3.png", UriKind.Relative));
-      BackgroundColor = Colors.White;
-      ForegroundColorTop = Colors.Black;
-      FontSizeTop = 18;
-      TopBold = false;
-      ForegroundColorBottom = Colors.White;
-      FontSizeBottom = 11;
-      BottomBold = false;
-      ButtonNormalBackground = Color.FromRgb(0xFF, 0xD0, 0x11);
-      ButtonNormalForeground = Colors.Black;
-      ButtonHighlightBackground = Color.FromRgb(0xE1, 0x01, 0x09);
-      ButtonHighlightForeground = Colors.White;
     }
 
     public async void Login() {
@@ -520,6 +524,9 @@ namespace SmartLoader {
                   MessageBox.Show(GetSR("Login_ClientErrorMessage"), GetSR("Login_ClientError"), MessageBoxButton.OK, MessageBoxImage.Error);
                   return;
                 }                
+              } else {
+                MessageBox.Show(GetSR("Login_LoginErrorMessage"), GetSR("Login_LoginError"), MessageBoxButton.OK, MessageBoxImage.Error);
+                return;
               }
               ClientCache.CheckGarbage();              
               Settings.Server = ServerName;
