@@ -283,6 +283,11 @@ namespace SmartLoader
                     Directory.CreateDirectory(_cacheFolder);
 
                 var ms = await DownloadFile(url);
+                if (ms == null)
+                {
+                    RaiseProgress(false, true, 0, "");
+                    return null;
+                }
                 File.WriteAllBytes(Path.Combine(_cacheFolder, fname), ms.ToArray());
                 ms.Dispose();
             }
