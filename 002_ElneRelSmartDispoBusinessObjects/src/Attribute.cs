@@ -217,6 +217,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
                 _intAttribute = value;
                 OnPropertyChanged("IntAttribute");
                 OnPropertyChanged("BooleanAttribute");
+                OnPropertyChanged("ValueAsString");
                 OnPropertyChanged("HasValue");
                 OnPropertyChanged("HasValue2");
             }
