@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
@@ -15,6 +16,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
         private long _attributeTypeID;
         private ObservableCollection<Attribute> _attributes; // sollte normal nur 1 Element haben, ausser bei mehrwertigen Attributen
         private EntityBase _entity;
+        private readonly List<Attribute> _subscribed = new List<Attribute>();
 
         /// <summary>
         /// CollectionUpdates defaults to true.
@@ -32,9 +34,10 @@ namespace ElneRel.SmartDispo.BusinessObjects
         private void _attributes_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
             bool changed = false;
-            if (e.OldItems != null)
+            IList oldItems = e.Action == NotifyCollectionChangedAction.Reset ? new List<Attribute>(_subscribed) : e.OldItems;
+            if (oldItems != null)
             {
-                foreach (Attribute attr in e.OldItems)
+                foreach (Attribute attr in oldItems)
                 {
                     // Removed values leave the entity list and are unsubscribed, so later edits no
                     // longer affect the entity.
@@ -44,6 +47,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
                         changed = true;
                     }
                     attr.PropertyChanged -= Attr_PropertyChanged;
+                    _subscribed.Remove(attr);
                 }
             }
 
@@ -67,6 +71,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
                         }
                     }
                     attr.PropertyChanged += Attr_PropertyChanged;
+                    _subscribed.Add(attr);
                 }
             }
 

@@ -87,6 +87,14 @@ namespace BusinessObjects.Tests {
       asset.RemoveAttribute(2);
       Assert.Empty(asset.Attributes);
 
+      // Values cleared from an anonymous type stay out of the entity when edited later.
+      hosts.Db.GetAttributeType(2).IsAnonym = true;
+      asset.SetAttributeValues(2, new List<int> { 5 });
+      Attr cleared = Assert.Single(asset.GetAttributes(2));
+      asset.ClearAnonymAttributeValues();
+      cleared.IntAttribute = 6;
+      Assert.Empty(asset.Attributes);
+
       // A copy takes the values along, separate from the source.
       asset.SetAttributeValue(1, "kept");
       var copy = (Asset)asset.Clone();
