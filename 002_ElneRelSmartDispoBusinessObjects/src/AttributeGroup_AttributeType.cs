@@ -41,13 +41,11 @@ namespace ElneRel.SmartDispo.BusinessObjects
         }
 
         /// <summary>
-        /// The hash uses the row ID while Equals compares the attribute type ID, so two unsaved
-        /// rows for different types share hash 0 but are unequal, and equal rows with different row
-        /// IDs hash differently.
+        /// The hash uses the attribute type ID, the same value Equals compares.
         /// </summary>
         public override int GetHashCode()
         {
-            return _attributeGroup_AttributeTypeID.GetHashCode();
+            return _attributeTypeID.GetHashCode();
         }
 
         public override bool Equals(object obj)
