@@ -162,24 +162,20 @@ namespace ElneRel.SmartDispo.BusinessObjects
             else
             {
                 Asset asset = (obj as Asset);
+                //Don't show archived or deleted assets
+                if (asset.IsArchived || asset.StatusEnum == StatusValues.svDeleted)
+                    return;
+
+                if (Common.DatabaseHelper != null)
+                {
+                    if (!(asset.OrgUnitID == null))
+                    {
+                        if (Common.DatabaseHelper.CanUserSeeOrgUnit((long)asset.OrgUnitID) == false)
+                            return;
+                    }
+                }
                 if (oldchildren.TryGetValue(asset.AssetID * 2 + 1, out ctn) && ctn != null)
                 {
-
-
-                    //Don't show archived or deleted assets
-                    if (asset.IsArchived || asset.StatusEnum == StatusValues.svDeleted)
-                        return;
-
-                    if (Common.DatabaseHelper != null)
-                    {
-                        if (!(asset.OrgUnitID == null))
-                        {
-                            if (Common.DatabaseHelper.CanUserSeeOrgUnit((long)asset.OrgUnitID) == false)
-                                return;
-                        }
-                    }
-
-
                     if (ctn.Asset.Version < asset.Version)
                         ctn.Asset = asset;
                     if (ctn.IsSelected != _isselected)
@@ -298,7 +294,11 @@ namespace ElneRel.SmartDispo.BusinessObjects
             {
                 if (_category != value)
                 {
+                    if (_category != null)
+                        _category.PropertyChanged -= _category_PropertyChanged;
                     _category = value;
+                    if (_category != null)
+                        _category.PropertyChanged += _category_PropertyChanged;
                     OnPropertyChanged("Category");
                 }
             }
