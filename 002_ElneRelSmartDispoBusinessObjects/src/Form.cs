@@ -82,9 +82,9 @@ namespace ElneRel.SmartDispo.BusinessObjects
          foreach (FormPage p in st._pages)
             _pages.Add(new FormPage(p));
 
-         // The parsed config object is shared by reference, so edits through either form's
-         // ConfigObject affect both.
-         _configObject = st._configObject;
+         // The parsed config object is copied through its stored text, so each form edits its
+         // own ConfigObject.
+         _configObject = st._configObject != null ? new Form_Config(st._configObject.SaveConfig()) : null;
       }
 
       /// <summary>
