@@ -921,6 +921,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
                                             }
 
                                             InputList.Add(new FormInputListItem() { Key = idx, Caption = fl });
+                                            sr.Read();
                                         }
                                         else
                                             sr.Read();

@@ -3,6 +3,7 @@ using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading.Tasks;
 using ElneRel.SmartDispo.BusinessObjects;
 using ElneRel.SmartDispo.BusinessObjects.Config;
 using ElneRel.SmartDispo.BusinessObjects.Import;
@@ -102,7 +103,7 @@ namespace BusinessObjects.Tests {
     }
 
     [Fact]
-    public void AFieldConfigComesBackAsSaved() {
+    public async Task AFieldConfigComesBackAsSaved() {
       var f = new FormField_Config(null, null) {
         ContainerType = FormFieldConfigContainerType.ctFieldSet, Editable = false, Mandatory = true, SelectMode = FormFieldConfigSelectMode.smRadio,
         MinimumDate = new DateTime(2024, 1, 2, 3, 4, 5), MinimumDouble = 0.5, MaximumInteger = 9, FixListEntries = 2,
@@ -130,6 +131,11 @@ namespace BusinessObjects.Tests {
       Assert.Equal(new[] { "1:low", "2:high" }, back.InputList.Select(i => i.Key + ":" + i.Caption.en));
       Assert.Equal("first", Assert.Single(back.PossibleListNames).en);
       Assert.NotNull(back.AssetQRScan);
+
+      // An Item without attributes is read as an item without a caption.
+      Task<FormField_Config> bare = Task.Run(() => new FormField_Config(f.SaveConfig().Replace("<InputList>", "<InputList><Item />"), null));
+      Assert.Same(bare, await Task.WhenAny(bare, Task.Delay(5000)));
+      Assert.Equal(new[] { "1:", "2:low", "3:high" }, (await bare).InputList.Select(i => i.Key + ":" + i.Caption.en));
     }
 
     private static ImportConfig Load(string xml) {
