@@ -19,9 +19,11 @@ namespace ElneRel.SmartDispo.BusinessObjects
 
         public Form_Config(string config)
         {
-            // No change handlers are attached to the caption or text here, so edits to their
-            // strings raise no Caption or Text notification on this object.
+            // Change handlers are attached to the caption and text, so edits to their
+            // strings raise a Caption or Text notification on this object.
             LoadConfig(config);
+            _caption.PropertyChanged += _caption_PropertyChanged;
+            _text.PropertyChanged += _text_PropertyChanged;
         }
 
         private void _caption_PropertyChanged(object sender, PropertyChangedEventArgs e)
