@@ -605,8 +605,8 @@ namespace ElneRel.SmartDispo.BusinessObjects
 						}
 					}
 				}
-				// A null user in the list, or a null PrivateName, makes this comparison throw.
-				list.Sort( (a, b) => { return a.PrivateName.CompareTo(b.PrivateName); } );
+				// A null user or a null PrivateName sorts before any named user.
+				list.Sort( (a, b) => { return string.Compare(a?.PrivateName, b?.PrivateName); } );
 				return list;
 			}
 		}
@@ -633,10 +633,9 @@ namespace ElneRel.SmartDispo.BusinessObjects
 					if (a.ReportedAmount != b.ReportedAmount)
 						return a.ReportedAmount.CompareTo(b.ReportedAmount);
 						
-					// Returning -1 whenever either asset is missing is not symmetric, so the
-					// relative order of such items is not well defined.
+					// Items without an asset sort before items with one and are equal to each other.
 					if (a.Asset == null || b.Asset == null)
-						return -1;
+						return (a.Asset == null ? 0 : 1) - (b.Asset == null ? 0 : 1);
 						
 					return a.Asset.ErpID.CompareTo(b.Asset.ErpID);
 				});
