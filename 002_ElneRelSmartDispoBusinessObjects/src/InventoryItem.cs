@@ -879,9 +879,9 @@ namespace ElneRel.SmartDispo.BusinessObjects
                 // Scanning stops at an element equal to the pivot, so the scan cannot run past the
                 // range while the pivot value is still inside it; equal elements are swapped
                 // across, which keeps the partitions balanced when many values are the same.
-                while (getSortValue(l, l.ElementAt(i), twoproperties, sortby1, sortby2).CompareTo(s) < 0)
+                while (String.Compare(getSortValue(l, l.ElementAt(i), twoproperties, sortby1, sortby2), s) < 0)
                     i++;
-                while (getSortValue(l, l.ElementAt(j), twoproperties, sortby1, sortby2).CompareTo(s) > 0)
+                while (String.Compare(getSortValue(l, l.ElementAt(j), twoproperties, sortby1, sortby2), s) > 0)
                     j--;
 
                 // After the scans i and j may have crossed; swapping only when i <= j keeps
@@ -914,7 +914,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
             if (propertyname1.Length < 1)     //If there is no sortstring - return
                 return;
 
-            // The property values are cast to String and compared ordinally by CompareTo, so
+            // The property values are cast to String and compared by String.Compare, so
             // properties of any other type make the call return without sorting.
             if (typeof(T).GetProperty(propertyname1).PropertyType != typeof(String))     //If the property is not a String - return
                 return;
