@@ -161,6 +161,9 @@ namespace ElneRel.SmartDispo.BusinessObjects
             internChildrenChange = true;
             _children.LargeUpdate = true;
 
+            foreach (var oldChild in _children)
+                oldChild.DetachFromUnit();
+
             _children.Clear();
 
             foreach (var Children in _OrganizationalUnit.Children)
@@ -183,6 +186,18 @@ namespace ElneRel.SmartDispo.BusinessObjects
             internChildrenChange = false;
 
             RaiseAfterRefresh(this);
+        }
+
+        /// <summary>
+        /// Detaches this node and its subtree from the units' PropertyChanged events.
+        /// </summary>
+        private void DetachFromUnit()
+        {
+            if (_OrganizationalUnit != null)
+                _OrganizationalUnit.PropertyChanged -= _OrganizationalUnit_PropertyChanged;
+
+            foreach (var child in _children)
+                child.DetachFromUnit();
         }
 
 
