@@ -348,8 +348,8 @@ namespace ElneRel.SmartDispo.BusinessObjects
 			// Interval is in seconds. The loop advances from StartTime until the gap to LastRun is
 			// at most one interval, then adds one more. Example: start 10:00, interval 3600, last
 			// run 12:30. x stops at 12:00, so the next run is 13:00. The result can lie in the
-			// past. An Interval of zero or below makes the loop never end.
-			if(Repeat)
+			// past. An Interval of zero or below is handled like a task that does not repeat.
+			if(Repeat && Interval > 0)
 			{
 			    var next = StartTime;
 

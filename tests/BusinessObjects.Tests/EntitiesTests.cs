@@ -1,5 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
+using System.Threading.Tasks;
 using ElneRel.SmartDispo.BusinessObjects;
 using Xunit;
 
@@ -127,6 +128,23 @@ namespace BusinessObjects.Tests {
       Assert.Equal(1, anna.Skills[0].TypeKey);
       anna.Skills = null;
       Assert.Null(anna.SkillTypeKeys);
+    }
+  }
+
+  public class SchedulerTaskTests {
+
+    [Fact]
+    public async Task ARepeatingTaskRunsOneIntervalAfterItsLastSlotAndWithoutAnIntervalNotAgain() {
+      var task = new SchedulerTask {
+        Active = true, Repeat = true, Interval = 3600,
+        StartTime = new DateTime(2024, 1, 1, 10, 0, 0, DateTimeKind.Utc), LastRun = new DateTime(2024, 1, 1, 12, 30, 0, DateTimeKind.Utc)
+      };
+      Assert.Equal(new DateTime(2024, 1, 1, 13, 0, 0, DateTimeKind.Utc), task.NextRun);
+
+      task.Interval = 0;
+      Task<DateTime?> next = Task.Run(() => task.NextRun);
+      Assert.Same(next, await Task.WhenAny(next, Task.Delay(5000)));
+      Assert.Null(await next);
     }
   }
 }
