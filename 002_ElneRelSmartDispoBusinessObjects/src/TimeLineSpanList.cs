@@ -688,8 +688,10 @@ namespace ElneRel.SmartDispo.BusinessObjects
 
             // At least one start and one end mark are needed to form a booking.
             if (listCopy.Count < 2)
-
+            {
+                NewVersion();
                 return;
+            }
 
             AssetTimestamp oldstamp = listCopy[0];
             while (counter < listCopy.Count)
