@@ -75,9 +75,13 @@ namespace ElneRel.SmartDispo.BusinessObjects
             // record.
             stamp.AssetTimestampID = oldstamp.AssetTimestampID;
             stamp.Version = oldstamp.Version;
+            stamp.Timestamp = Common.DispoHelper.CleanTime(stamp.Timestamp);
 
             // Stores the value returned by the cache, which may differ from the stamp passed in.
-            stamplist[oldstamp.Timestamp] = Cache.UpdateAssetTimestamp(stamp);
+            AssetTimestamp updated = Cache.UpdateAssetTimestamp(stamp);
+            stamplist.Remove(oldstamp.Timestamp);
+            stamplist.Remove(stamp.Timestamp);
+            stamplist.Add(stamp.Timestamp, updated);
         }
 
         /// <summary>
@@ -180,6 +184,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
         {
             foreach (AssetTimestamp stamp in list)
             {
+                if (stamp == null) continue;
                 stamp.Timestamp = Common.DispoHelper != null ? Common.DispoHelper.CleanTime(stamp.Timestamp) : stamp.Timestamp;
 
             }
@@ -358,7 +363,9 @@ namespace ElneRel.SmartDispo.BusinessObjects
                         stamplist.Remove(old.Timestamp);
                         return;
                     }
-                    stamplist[old.Timestamp] = stamp;
+                    stamplist.Remove(old.Timestamp);
+                    stamplist.Remove(stamp.Timestamp);
+                    stamplist.Add(stamp.Timestamp, stamp);
                     return;
                 }
             }

@@ -48,6 +48,12 @@ namespace BusinessObjects.Tests {
       list.ChangeStamp(T(12), Start(T(12), state: 2));
       Assert.Equal(1, list.values()[0].AssetTimestampID);
       Assert.Equal(2, list.values()[0].State);
+
+      // A mark moved to another time is filed, and found again, under its cleaned new time.
+      list.ChangeStamp(T(12), Start(T(13).AddSeconds(30)));
+      Assert.Equal(new[] { T(13), T(14) }, Times());
+      list.ChangeStamp(T(13), Start(T(15)));
+      Assert.Equal(new[] { T(14), T(15) }, Times());
     }
 
     [Fact]
