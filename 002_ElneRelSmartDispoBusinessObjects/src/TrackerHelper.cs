@@ -64,10 +64,13 @@ namespace ElneRel.SmartDispo.BusinessObjects
             _IMEINumber = node._IMEINumber;
             _LiveTracking = node._LiveTracking;
             _assets = new List<TrackerAsset>();
-            // A source whose Assets was set to null throws here.
-            foreach (var ta in node._assets)
+            // A source whose Assets was set to null yields an empty list.
+            if (node._assets != null)
             {
-                _assets.Add(new TrackerAsset(ta));
+                foreach (var ta in node._assets)
+                {
+                    _assets.Add(new TrackerAsset(ta));
+                }
             }
         }
 
@@ -789,6 +792,9 @@ namespace ElneRel.SmartDispo.BusinessObjects
                 }
 
                 bw.Flush();
+                // The buffer is taken only after every write succeeded; after a failure Timeline
+                // keeps its previous value.
+                Timeline = ms.ToArray();
             }
             catch (Exception ex)
             {
@@ -796,12 +802,8 @@ namespace ElneRel.SmartDispo.BusinessObjects
             }
             finally
             {
-                // ToArray still works after the MemoryStream is disposed, so the buffer is taken
-                // after the finally; after a failure it holds only what was written before the
-                // exception.
                 ms.Dispose();
             }
-            Timeline = ms.ToArray();
         }
         #endregion
     }
