@@ -146,9 +146,9 @@ namespace ElneRel.SmartDispo.BusinessObjects
                 _locationRights.Add(new LocationRights(lr));
             }
 
-            // UserGroups is shared by reference, so adding or removing an ID on the copy also
-            // changes the source.
-            _userGroups = u._userGroups;
+            // UserGroups is copied into a new list, so adding or removing an ID on the copy does
+            // not change the source.
+            _userGroups = u._userGroups != null ? new List<long>(u._userGroups) : null;
 
             // UserGroupObjects is not copied, so it stays null on a copy made here.
             _userOrgUnits = new ObservableCollection<UserOrgUnit>();
