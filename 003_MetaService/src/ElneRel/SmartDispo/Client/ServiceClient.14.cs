@@ -422,8 +422,8 @@ namespace ElneRel.SmartDispo.Client {
         }
 
         /// <summary>
-        /// true means the service accepted the change. The stored password that Relogin uses is not
-        /// changed here, so a later Relogin still sends the old password.
+        /// true means the service accepted the change. The stored password that Relogin uses is
+        /// replaced by the new one on success, so a later Relogin sends the new password.
         /// </summary>
         private async Task<bool> _ChangePassword(string oldPassword, string newPassword, bool async) {
             try {
@@ -442,6 +442,7 @@ namespace ElneRel.SmartDispo.Client {
                 bool res = false;
                 if (resp.Status == 1) { // ok
                     res = true;
+                    _lastPassword = newPassword;
                 }
                 else {
                     emitUserServiceError("ChangePassword", resp);
