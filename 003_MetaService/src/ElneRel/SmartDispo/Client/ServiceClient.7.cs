@@ -240,13 +240,20 @@ namespace ElneRel.SmartDispo.Client
             try
             {
                 string tempFile = Path.GetTempFileName();
-                File.WriteAllBytes(tempFile, stream.ToArray());
+                try
+                {
+                    File.WriteAllBytes(tempFile, stream.ToArray());
 
-                WebClient wc = new WebClient();
+                    WebClient wc = new WebClient();
 
-                wc.Headers.Add(HttpRequestHeader.Cookie, cookie.Cookie);
+                    wc.Headers.Add(HttpRequestHeader.Cookie, cookie.Cookie);
 
-                respContent = wc.UploadFile(url, tempFile);
+                    respContent = wc.UploadFile(url, tempFile);
+                }
+                finally
+                {
+                    File.Delete(tempFile);
+                }
 
                 XmlSerializer xs = new XmlSerializer(typeof(UploadFileResponse));
                 MemoryStream ms = new MemoryStream(respContent);
@@ -448,10 +455,10 @@ namespace ElneRel.SmartDispo.Client
 
                         bool isFinal = false;
 
-                        // Only a short remainder chunk is sized down and flagged final=1. Every
+                        // Only the last chunk is sized to the remainder and flagged final=1. Every
                         // other chunk is sent with final=0. For the 25 MB example, the third chunk
                         // is 4 MB long.
-                        if ((fs.Length - position) < chunkLength)
+                        if ((fs.Length - position) <= chunkLength)
                         {
                             chunkLen = (int)(fs.Length - position);
                             isFinal = true;
@@ -606,7 +613,7 @@ namespace ElneRel.SmartDispo.Client
 
                     bool isFinal = false;
 
-                    if ((stream.Length - position) < chunkLength)
+                    if ((stream.Length - position) <= chunkLength)
                     {
                         chunkLen = (int)(stream.Length - position);
                         isFinal = true;
