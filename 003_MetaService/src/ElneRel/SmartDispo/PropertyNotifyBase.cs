@@ -110,6 +110,8 @@ namespace ElneRel.SmartDispo
 							ops[i] = op;
 						} else
                         {
+							while (ops.Count < i)
+								ops.Add(null);
 							ops.Add( op );
 						}
 					}
