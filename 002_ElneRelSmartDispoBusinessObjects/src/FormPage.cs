@@ -30,8 +30,8 @@ namespace ElneRel.SmartDispo.BusinessObjects
             _config = "";
         }
         /// <summary>
-        /// Copies the ID and deep-copies the fields, but the config object is shared with the
-        /// source rather than copied. Form and field parent links are left unset.
+        /// Copies the ID and deep-copies the fields and the config object. Form and field parent
+        /// links are left unset.
         /// </summary>
         public FormPage(FormPage fp)
         {
@@ -46,7 +46,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
             {
                 _fields.Add(new FormField(item));
             }
-            _configObject = fp._configObject;
+            _configObject = fp._configObject != null ? new FormPage_Config(fp._configObject.SaveConfig()) : null;
         }
 
         public override int GetHashCode()
