@@ -1,137 +1,105 @@
 using System;
-using System.Collections.Generic;
-
-using System.Data.SqlTypes;
-using System.Data.Common;
-
 using System.Runtime.Serialization;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Xml.Serialization;
+using ElneRel.SmartDispo.BusinessObjects.Config;
 
 namespace ElneRel.SmartDispo.BusinessObjects
 {
     /// <summary>
-    /// Asset type with manufacturer, symbol, maintenance interval, optional attribute group,
-    /// grouping key and its assigned service plans.
+    /// A service type carries the per-type conditions and attached forms that service task
+    /// conditions refer to by ServiceTypeConditionID.
     /// </summary>
     [DataContract]
-    public class AssetType : EntityBase
+    public class ServiceType : EntityBase
     {
-        // Felder
-        private long _assetTypeID;
+        public static string TableName = "servicetype";
+        public static List<string> Columns = new List<string>(new string[] { "ServiceTypeID", "Name", "Description", "ServiceKind", "FormTemplateID", "SuccessorID", "CreatePDF", "DocumentVirtualPath", "LockAsset", "LocNames", "ImportKey", "Status", "Version", "CreatedAt", "CreatedBy", "DeletedAt", "DeletedBy", "ModifiedAt", "ModifiedBy" });
+        public static List<string> ValuePathFields = new List<string>(new string[] { "Name", "Description", "CreatedAt", "CreatedByUser", "ModifiedAt", "ModifiedByUser" });
+        public static string PrimaryKey = "ServiceTypeID";
+
+        private long _serviceTypeID;
         private string _name;
-        private string _manufacturer;
-        private string _symbol;
-        private int _maintenanceIntervall;
-        private long? _attributeGroupID;
-        private bool _ShowInInfo;
-        private int _TypeGroupKey;
+        private string _description;
+        private ServiceKinds _serviceKind;
+        private long? _formTemplateID;
+        private long? _SuccessorID;
+        private bool _CreatePDF;
+        private List<ServiceType_Condition> _conditions;
+        private ObservableCollection<ServiceType_Forms> _forms;
+        private string _DocumentVirtualPath;
+        private bool _LockAsset;
+        private string _LocNames;
+        private LocNamesConfig _LocNamesConfig;
 
-        private List<AssetType_Serviceplan> _servicePlan;
-
-        // Ressourcen-Typ
-        [IgnoreDataMember, XmlIgnore]
-        public static ResourceTypes ResourceType { get { return ResourceTypes.rtAssetType; } }
-
-        // Standard-Konstruktor
-        public AssetType()
+        [IgnoreDataMember]
+        [XmlIgnore]
+        public static ResourceTypes ResourceType
         {
-            _name = "";
-            _manufacturer = "";
-            _symbol = "";
-            _ShowInInfo = false;
-
-            _servicePlan = new List<AssetType_Serviceplan>();
+            get { return ResourceTypes.rtServiceType; }
         }
 
-        // Kopier-Konstruktor
-        public AssetType(AssetType at) : base(at) // Copy the EntityBase members at first!
+        public ServiceType()
         {
-            this._assetTypeID = at._assetTypeID;
-            this._name = at._name;
-            this._manufacturer = at._manufacturer;
-            this._symbol = at._symbol;
-            this._maintenanceIntervall = at._maintenanceIntervall;
-            this._attributeGroupID = at._attributeGroupID;
-            this._ShowInInfo = at._ShowInInfo;
-            this._TypeGroupKey = at._TypeGroupKey;
+            _name = "";
+            _description = "";
+            _CreatePDF = true;
+            _DocumentVirtualPath = "";
+            _forms = new ObservableCollection<ServiceType_Forms>();
+            _conditions = new List<ServiceType_Condition>();
+        }
 
-            // Service plans are copied one by one into a new list, so the copy and the source do
-            // not share list or plan instances.
-            this._servicePlan = new List<AssetType_Serviceplan>();
+        /// <summary>
+        /// Copy constructor: conditions and forms are copied element by element into new
+        /// collections, so editing the copy's lists leaves the source's lists untouched. The cached
+        /// LocNamesConfig is not copied and is rebuilt from LocNames on first use.
+        /// </summary>
+        public ServiceType(ServiceType st) : base(st)
+        {
+            _serviceTypeID = st._serviceTypeID;
+            _name = st._name;
+            _description = st._description;
+            _serviceKind = st._serviceKind;
+            _formTemplateID = st._formTemplateID;
+            _SuccessorID = st._SuccessorID;
+            _CreatePDF = st._CreatePDF;
+            _LockAsset = st._LockAsset;
+            _DocumentVirtualPath = st._DocumentVirtualPath;
+            _LocNames = st._LocNames;
 
-            for (int i = 0; i < at._servicePlan.Count; i++)
+            _conditions = new List<ServiceType_Condition>();
+            foreach (ServiceType_Condition c in st._conditions)
             {
-                this._servicePlan.Add(new AssetType_Serviceplan(at._servicePlan[i]));
+                _conditions.Add(new ServiceType_Condition(c));
+            }
+
+            _forms = new ObservableCollection<ServiceType_Forms>();
+            foreach (ServiceType_Forms f in st._forms)
+            {
+                _forms.Add(new ServiceType_Forms(f));
             }
         }
 
         public override EntityBase Clone()
         {
-            return new AssetType(this);
+            return new ServiceType(this);
         }
 
-        /// <summary>
-        /// Releases the attribute-group notification that the AttributeGroup getter registers the
-        /// first time it is read.
-        /// </summary>
-        ~AssetType()
+        protected override long GetEntityID()
         {
-            if (_attributeGroupNotifier != null) _attributeGroupNotifier.Unregister();
-            _attributeGroupNotifier = null;
+            return _serviceTypeID;
         }
 
-        protected override long GetEntityID() { return _assetTypeID; }
-        protected override EntityTypes GetEntityType() { return EntityTypes.etAssetType; }
-
-        public override int GetHashCode()
+        protected override EntityTypes GetEntityType()
         {
-            return _assetTypeID.GetHashCode();
-        }
-
-        public override bool Equals(object obj)
-        {
-            if (!(obj is AssetType)) return false;
-
-            // richtigen Typ übergeben -> eigene Equals-Methode starten
-            return Equals((AssetType)obj);
-        }
-
-        public bool Equals(AssetType other)
-        {
-            // Unsaved types (ID zero or below) are equal only to themselves; saved ones compare by
-            // AssetTypeID, which is also the hash code.
-            if (this._assetTypeID <= 0)
-            {
-                return this == other;
-            }
-            else
-            {
-                return this._assetTypeID == other._assetTypeID;
-            }
+            return EntityTypes.etServiceType;
         }
 
         protected override string GetName()
         {
             return _name;
         }
-
-        /// <summary>
-        /// Tabellenname in der Datenbank
-        /// </summary>
-        public static string TableName = "assettype";
-        /// <summary>
-        /// Spalten, 1:1 im DatabaseHelper verwendet, wenn sich hier was ändert, muss man's da auch ändern!
-        /// </summary>
-        public static List<string> Columns = new List<string>() { "AssetTypeID", "Name", "Manufacturer", "Symbol", "MaintenanceIntervall", "AttributeGroupID", "ShowInInfo", "TypeGroupKey", "ImportKey", "Status", "Version", "CreatedAt", "CreatedBy", "DeletedAt", "DeletedBy", "ModifiedAt", "ModifiedBy" };
-        /// <summary>
-        /// Fields offered as value paths, including CreatedByUser and ModifiedByUser, which are not
-        /// entries in Columns.
-        /// </summary>
-        public static List<string> ValuePathFields = new List<string>() { "Name", "Manufacturer", "CreatedAt", "CreatedByUser", "ModifiedAt", "ModifiedByUser" };
-        /// <summary>
-        /// Primärschlüssel-Spaltenname
-        /// </summary>
-        public static string PrimaryKey = "AssetTypeID";
 
         protected override string GetTableName()
         {
@@ -154,394 +122,233 @@ namespace ElneRel.SmartDispo.BusinessObjects
         }
 
 
-        // Eigenschaften
-        [DataMember]
-        public long AssetTypeID{
-            get{
-                return _assetTypeID;
-            }
-            set{
-                _assetTypeID = value;
-                OnPropertyChanged("AssetTypeID");
-            }
-        }
-
-        [DataMember]
-        public string Name{
-            get{
-                return _name;
-            }
-            set{
-                _name = value;
-                OnPropertyChanged("Name");
-                // combinedName is built from Name and Manufacturer, so both setters also raise a
-                // change for it.
-                OnPropertyChanged("combinedName");
-            }
-        }
-
-        [DataMember]
-        public string Manufacturer
-        {
-            get
-            {
-                return _manufacturer;
-            }
-            set
-            {
-                _manufacturer = value;
-                OnPropertyChanged("Manufacturer");
-                OnPropertyChanged("combinedName");
-            }
-        }
-
-        [DataMember]
-        public string Symbol{
-            get{
-                return _symbol;
-            }
-            set{
-                _symbol = value;
-                OnPropertyChanged("Symbol");
-            }
-        }
-
-        [DataMember]
-        public int MaintenanceIntervall{
-            get{
-                return _maintenanceIntervall;
-            }
-            set{
-                _maintenanceIntervall = value;
-                OnPropertyChanged("MaintenanceIntervall");
-            }
-        }
-
-        [DataMember]
-        public long? AttributeGroupID
-        {
-            get
-            {
-                return _attributeGroupID;
-            }
-            set
-            {
-                _attributeGroupID = value;
-                OnPropertyChanged("AttributeGroupID");
-                // Also raised for AttributeGroup, so bindings pull the group again for the new ID.
-                OnPropertyChanged("AttributeGroup");
-            }
-        }
-
-        [DataMember]
-        public bool ShowInInfo
-        {
-            get
-            {
-                return _ShowInInfo;
-            }
-            set
-            {
-                _ShowInInfo = value;
-                OnPropertyChanged("ShowInInfo");
-            }
-        }
-
-        [DataMember]
-        public int TypeGroupKey
-        {
-            get
-            {
-                return _TypeGroupKey;
-            }
-            set
-            {
-                _TypeGroupKey = value;
-                OnPropertyChanged("TypeGroupKey");
-                // TypeGroupEnum is derived from this key, so it is notified too.
-                OnPropertyChanged("TypeGroupEnum");
-            }
-        }
-        [IgnoreDataMember, XmlIgnore]
-        public Enumerations TypeGroupEnum
-        {
-            get
-            {
-                if (Common.DatabaseHelper != null)
-                {
-                    // Looks up the key in the ASSETTYPE_GROUP enumeration; returns null without a
-                    // DatabaseHelper. Setting null stores key 0.
-                    return Common.DatabaseHelper.GetEnumeration("ASSETTYPE_GROUP", this.TypeGroupKey);
-                }
-                return null;
-            }
-            set
-            {
-                if (value != null)
-                {
-                    this.TypeGroupKey = value.KeyValue;
-                }
-                else
-                {
-                    this.TypeGroupKey = 0;
-                }
-            }
-        }
-
-        private IEntityChangedNotifier _attributeGroupNotifier;
-
-        [XmlIgnore, IgnoreDataMember]
-        public AttributeGroup AttributeGroup
-        {
-            get
-            {
-                if (_attributeGroupID.HasValue && Common.DatabaseHelper != null)
-                {
-                    // The notifier is registered lazily on first read and only once. After that,
-                    // changes to attribute groups are reported as AttributeGroup changes on this
-                    // object.
-                    if (_attributeGroupNotifier == null)
-                    {
-                        _attributeGroupNotifier = Common.DatabaseHelper.RegisterNotification(this, EntityTypes.etAttributeGroup, "AttributeGroupID", "AttributeGroup");
-                    }
-
-                    return Common.DatabaseHelper.GetAttributeGroup(_attributeGroupID.Value);
-                }
-                return null;
-            }
-            set
-            {
-                // Writes are ignored while the notifier is updating the cache, so a cache refresh
-                // cannot feed back into AttributeGroupID.
-                if (_attributeGroupNotifier != null && _attributeGroupNotifier.InCacheUpdate)
-                {
-                    return;
-                }
-
-                if (value == null)
-                {
-                    this.AttributeGroupID = null;
-                }
-                else
-                {
-                    this.AttributeGroupID = value.AttributeGroupID;
-                }
-            }
-        }
-
-        [XmlIgnore, IgnoreDataMember]
-        public string ReportAttributeGroupName { get; set; } // Nur für die Berichte
-
-        /// <summary>
-        /// Dieser String kann aus den Eigenschaften Name und Manufacturer erstellt werden, z.B. (Hersteller, Modellname)
-        /// </summary>
-        [IgnoreDataMember, XmlIgnore]
-        public string combinedName
-        {
-            get
-            {
-                // Examples: Manufacturer "A", Name "B" gives "(A, B)"; only Name gives "(B)"; both
-                // empty gives "".
-                if (!string.IsNullOrEmpty(this.Manufacturer))
-                {
-                    if (!string.IsNullOrEmpty(this.Name))
-                    {
-                        return "(" + this.Manufacturer + ", " + this.Name + ")";
-                    }
-                    else
-                    {
-                        return "(" + this.Manufacturer + ")";
-                    }
-                }
-                else
-                {
-                    if (!string.IsNullOrEmpty(this.Name))
-                    {
-                        return "(" + this.Name + ")";
-                    }
-                    else
-                    {
-                        return "";
-                    }
-                }
-            }
-        }
-
-        /// <summary>
-        /// Dieser String kann aus den Eigenschaften Name und Manufacturer erstellt werden, z.B. Hersteller, Modellname
-        /// </summary>
-        [IgnoreDataMember, XmlIgnore]
-        public string combinedName2
-        {
-            get
-            {
-                // Same rules as combinedName but without parentheses, for example "A, B".
-                if (!string.IsNullOrEmpty(this.Manufacturer))
-                {
-                    if (!string.IsNullOrEmpty(this.Name))
-                    {
-                        return this.Manufacturer + ", " + this.Name;
-                    }
-                    else
-                    {
-                        return (this.Manufacturer ?? "");
-                    }
-                }
-                else
-                {
-                    if (!string.IsNullOrEmpty(this.Name))
-                    {
-                        return (this.Name ?? "");
-                    }
-                    else
-                    {
-                        return "";
-                    }
-                }
-            }
-        }
-
-        // Aufzählung der Wartungspläne, die zugeordnet sind
-        [DataMember]
-        public List<AssetType_Serviceplan> ServicePlan
-        {
-            get
-            {
-                return _servicePlan;
-            }
-            set
-            {
-                // The list is stored as given, without copying; a null value is accepted and would
-                // break the copy constructor, which reads Count.
-                _servicePlan = value;
-                OnPropertyChanged("ServicePlan");
-            }
-        }
-
-        [XmlIgnore, IgnoreDataMember]
-        public string InfoURL
-        {
-            get
-            {
-                string result = "";
-                // Empty unless ShowInInfo is set and a DatabaseHelper exists; the link is built
-                // from the server name and AssetTypeID.
-                if (this.ShowInInfo)
-                {
-                    if (Common.DatabaseHelper != null)
-                    {
-                        return "https://" + Common.DatabaseHelper.GetServerName() + "/info/2/" + this.AssetTypeID.ToString();
-                    }
-                }
-                return result;
-            }
-        }
-    }
-
-    /// <summary>
-    /// Links an asset type to a service type. Unlike the entities above, it derives from
-    /// NotifyBase, so its table metadata is only kept in the static fields.
-    /// </summary>
-    [DataContract]
-    public class AssetType_Serviceplan : NotifyBase
-    {
-        private long _AssetTypeServicePlanID;
-        private long _AssetTypeID;
-        private long _ServiceTypeID;
-
-        // Standard-Konstruktor
-        public AssetType_Serviceplan()
-        {
-        }
-
-        // Kopier-Konstruktor
-        public AssetType_Serviceplan(AssetType_Serviceplan s)
-        {
-            this._AssetTypeServicePlanID = s._AssetTypeServicePlanID;
-            this._AssetTypeID = s._AssetTypeID;
-            this._ServiceTypeID = s._ServiceTypeID;
-        }
-
         public override int GetHashCode()
         {
-            return _AssetTypeServicePlanID.GetHashCode();
+            return _serviceTypeID.GetHashCode();
         }
 
         public override bool Equals(object obj)
         {
-            if (!(obj is AssetType_Serviceplan)) return false;
+            if (!(obj is ServiceType))
+                return false;
 
-            // richtigen Typ übergeben -> eigene Equals-Methode starten
-            return Equals((AssetType_Serviceplan)obj);
+            return this.Equals((ServiceType)obj);
         }
 
-        public bool Equals(AssetType_Serviceplan other)
+        /// <summary>
+        /// Saved entities (ID &gt; 0) are equal by ID. Unsaved ones are equal only to themselves.
+        /// The hash uses the ID alone, so changing ServiceTypeID while the object sits in a hash
+        /// set or dictionary makes it unfindable.
+        /// </summary>
+        public bool Equals(ServiceType other)
         {
-            // Unsaved entries (ID zero or below) compare by reference; saved ones compare by
-            // AssetTypeServicePlanID.
-            if (this._AssetTypeServicePlanID <= 0)
-            {
-                return this == other;
-            }
-            else
-            {
-                return this._AssetTypeServicePlanID == other._AssetTypeServicePlanID;
-            }
+            if (_serviceTypeID > 0)
+                return _serviceTypeID == other._serviceTypeID;
+
+            return ReferenceEquals(this, other);
         }
 
-        [DataMember]
-        public long AssetTypeServicePlanID
-        {
-            get
-            {
-                return _AssetTypeServicePlanID;
-            }
-            set
-            {
-                _AssetTypeServicePlanID = value;
-                OnPropertyChanged("AssetTypeServicePlanID");
-            }
-        }
-
-        [DataMember]
-        public long AssetTypeID
-        {
-            get
-            {
-                return _AssetTypeID;
-            }
-            set
-            {
-                _AssetTypeID = value;
-                OnPropertyChanged("AssetTypeID");
-            }
-        }
 
         [DataMember]
         public long ServiceTypeID
         {
-            get
-            {
-                return _ServiceTypeID;
-            }
+            get { return _serviceTypeID; }
             set
             {
-                _ServiceTypeID = value;
+                _serviceTypeID = value;
                 OnPropertyChanged("ServiceTypeID");
             }
         }
 
+        [DataMember]
+        public string Name
+        {
+            get { return _name; }
+            set
+            {
+                _name = value;
+                OnPropertyChanged("Name");
+            }
+        }
+
+        [DataMember]
+        public string Description
+        {
+            get { return _description; }
+            set
+            {
+                _description = value;
+                OnPropertyChanged("Description");
+            }
+        }
+
+        [DataMember]
+        public ServiceKinds ServiceKind
+        {
+            get { return _serviceKind; }
+            set
+            {
+                _serviceKind = value;
+                OnPropertyChanged("ServiceKind");
+            }
+        }
+
+        [DataMember]
+        [Obsolete]
+        public long? FormTemplateID
+        {
+            get { return _formTemplateID; }
+            set
+            {
+                _formTemplateID = value;
+                OnPropertyChanged("FormTemplateID");
+            }
+        }
+
+        [DataMember]
+        public long? SuccessorID
+        {
+            get { return _SuccessorID; }
+            set
+            {
+                _SuccessorID = value;
+                OnPropertyChanged("SuccessorID");
+            }
+        }
+
+        [DataMember]
+        public bool CreatePDF
+        {
+            get { return _CreatePDF; }
+            set
+            {
+                _CreatePDF = value;
+                OnPropertyChanged("CreatePDF");
+            }
+        }
+
+        [DataMember]
+        public string DocumentVirtualPath
+        {
+            get { return _DocumentVirtualPath; }
+            set
+            {
+                _DocumentVirtualPath = value;
+                OnPropertyChanged("DocumentVirtualPath");
+            }
+        }
+
+        [DataMember]
+        public bool LockAsset
+        {
+            get { return _LockAsset; }
+            set
+            {
+                _LockAsset = value;
+                OnPropertyChanged("LockAsset");
+            }
+        }
+
+        [DataMember]
+        public string LocNames
+        {
+            get { return _LocNames; }
+            set
+            {
+                _LocNames = value;
+                OnPropertyChanged("LocNames");
+            }
+        }
+
         /// <summary>
-        /// Tabellenname in der Datenbank
+        /// Parsed once from LocNames and cached. Later changes to LocNames are not reflected until
+        /// a new instance is created, and edits to the object reach LocNames only through
+        /// SaveLocNames.
         /// </summary>
-        public static string TableName = "assettype_serviceplan";
+        [XmlIgnore]
+        [IgnoreDataMember]
+        public LocNamesConfig LocNamesObject
+        {
+            get
+            {
+                if (_LocNamesConfig == null)
+                    _LocNamesConfig = new LocNamesConfig(LocNames);
+
+                return _LocNamesConfig;
+            }
+        }
+
         /// <summary>
-        /// Spalten, 1:1 im DatabaseHelper verwendet, wenn sich hier was ändert, muss man's da auch ändern!
+        /// Does nothing if LocNamesObject was never read, so LocNames keeps its current text.
         /// </summary>
-        public static List<string> Columns = new List<string>() { "AssetTypeServicePlanID", "AssetTypeID", "ServiceTypeID" };
+        public void SaveLocNames()
+        {
+            if (_LocNamesConfig != null)
+                LocNames = _LocNamesConfig.Store();
+        }
+
+        [DataMember]
+        public List<ServiceType_Condition> Conditions
+        {
+            get { return _conditions; }
+            set
+            {
+                _conditions = value;
+                OnPropertyChanged("Conditions");
+            }
+        }
+
         /// <summary>
-        /// Primärschlüssel-Spaltenname
+        /// Linear search returning the first match, or null when the list is null or has no such
+        /// ID. Duplicate IDs resolve to the earliest entry.
         /// </summary>
-        public static string PrimaryKey = "AssetTypeServicePlanID";
+        public ServiceType_Condition GetCondition(long id)
+        {
+            if (_conditions != null)
+            {
+                foreach (ServiceType_Condition c in _conditions)
+                {
+                    if (c.ServiceTypeConditionID == id)
+                        return c;
+                }
+            }
+
+            return null;
+        }
+
+
+        [DataMember]
+        public ObservableCollection<ServiceType_Forms> Forms
+        {
+            get { return _forms; }
+            set
+            {
+                _forms = value;
+                OnPropertyChanged("Forms");
+            }
+        }
+
+        /// <summary>
+        /// Builds a new list on each read, skipping form links whose Form is null. Adding to the
+        /// returned list does not change Forms.
+        /// </summary>
+        [IgnoreDataMember]
+        [XmlIgnore]
+        public List<Form> FormsList
+        {
+            get
+            {
+                List<Form> l = new List<Form>();
+
+                foreach (ServiceType_Forms f in Forms)
+                {
+                    Form form = f.Form;
+                    if (form != null)
+                        l.Add(form);
+                }
+
+                return l;
+            }
+        }
     }
 }
