@@ -502,13 +502,13 @@ namespace ElneRel.SmartDispo.Client
                         HttpWebResponse httpWebResponse = (HttpWebResponse)request.GetResponse();
                         MemoryStream ms = new MemoryStream();
                         byte[] buffer2 = new byte[1024 * 10];
-                        int short_1 = 0;
+                        int length = 0;
                         Stream stream2 = httpWebResponse.GetResponseStream();
                         // The whole response is buffered into memory and rewound before it is
                         // deserialized as XML.
-                        while ((short_1 = stream2.Read(buffer2, 0, buffer2.Length)) > 0)
+                        while ((length = stream2.Read(buffer2, 0, buffer2.Length)) > 0)
                         {
-                            ms.Write(buffer2, 0, short_1);
+                            ms.Write(buffer2, 0, length);
                         }
                         ms.Position = 0;
 
@@ -643,15 +643,15 @@ namespace ElneRel.SmartDispo.Client
                     HttpWebResponse httpWebResponse = (HttpWebResponse)request.GetResponse();
                     MemoryStream responseStream = new MemoryStream();
                     byte[] buffer2 = new byte[1024 * 10];
-                    int short_1 = 0;
+                    int length = 0;
                     Stream stream2 = httpWebResponse.GetResponseStream();
                     // The loop also writes the final zero-length read, which adds nothing to
                     // responseStream.
                     do
                     {
-                        short_1 = stream2.Read(buffer2, 0, buffer2.Length);
-                        responseStream.Write(buffer2, 0, short_1);
-                    } while (short_1 > 0);
+                        length = stream2.Read(buffer2, 0, buffer2.Length);
+                        responseStream.Write(buffer2, 0, length);
+                    } while (length > 0);
                     responseStream.Position = 0;
 
 
