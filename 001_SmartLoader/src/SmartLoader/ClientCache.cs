@@ -435,12 +435,9 @@ namespace SmartLoader
                 } while (b > 0);
 
                 ms.Position = 0;
-                var s = Encoding.UTF8.GetString(ms.ToArray());
 
                 XmlSerializer xs = new XmlSerializer(typeof(GetClientPackageResult));
-                var cp = (GetClientPackageResult)xs.Deserialize(ms);
-
-                return cp;
+                return (GetClientPackageResult)xs.Deserialize(ms);
             }
             catch(Exception)
             {
@@ -468,12 +465,9 @@ namespace SmartLoader
                 } while (b > 0);
 
                 ms.Position = 0;
-                var s = Encoding.UTF8.GetString(ms.ToArray());
 
                 XmlSerializer xs = new XmlSerializer(typeof(GetLoaderVersionResult));
-                var lv = (GetLoaderVersionResult)xs.Deserialize(ms);
-
-                return lv;
+                return (GetLoaderVersionResult)xs.Deserialize(ms);
             }
             catch(Exception)
             {
