@@ -64,8 +64,8 @@ namespace ElneRel.SmartDispo.BusinessObjects
             _LocNames = ag._LocNames;
 
             _attributeTypes = new List<AttributeGroup_AttributeType>();
-            foreach (AttributeGroup_AttributeType atCopy in ag._attributeTypes)
-                _attributeTypes.Add(new AttributeGroup_AttributeType(atCopy));
+            foreach (AttributeGroup_AttributeType at in ag._attributeTypes)
+                _attributeTypes.Add(new AttributeGroup_AttributeType(at));
         }
 
         public override EntityBase Clone()

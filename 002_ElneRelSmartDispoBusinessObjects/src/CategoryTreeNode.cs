@@ -205,11 +205,11 @@ namespace ElneRel.SmartDispo.BusinessObjects
         {
             oldchildren.Clear();
 
-            foreach (CategoryTreeNode cat in _children)
+            foreach (CategoryTreeNode ctn in _children)
             {
                 // Duplicate keys throw here, so the same category or asset must never appear twice
                 // among the children.
-                oldchildren.Add(cat.Category != null ? cat.Category.CategoryID * 2 : (cat.Asset.AssetID * 2 + 1), cat);
+                oldchildren.Add(ctn.Category != null ? ctn.Category.CategoryID * 2 : (ctn.Asset.AssetID * 2 + 1), ctn);
             }
 
             foreach (Category cat in _category.Children)

@@ -18,7 +18,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
         #endregion
 
         #region Private Properties
-        private long _EmployeeAbsenceTimespaID;
+        private long _EmployeeAbsenceTimespanID;
         private DateTime _Start;
         private DateTime _End;
         private long _EmployeeID;
@@ -30,8 +30,8 @@ namespace ElneRel.SmartDispo.BusinessObjects
         [DataMember(Name = "ID")]
         public long ID
         {
-            get { return _EmployeeAbsenceTimespaID; }
-            set { _EmployeeAbsenceTimespaID = value; }
+            get { return _EmployeeAbsenceTimespanID; }
+            set { _EmployeeAbsenceTimespanID = value; }
         }
         [DataMember(Name = "S")]
         public DateTime Start

@@ -47,12 +47,12 @@ namespace ElneRel.SmartDispo.BusinessObjects
             FormPage page = null;
             if(_parentIsField && ParentField != null)
             {
-                var currentField = this.ParentField as FormField;
+                var currentField = this.ParentField;
                 // Assumes ParentField is set on every field flagged ParentIsField;
                 // UpdateParentsTree must run first.
                 while (currentField.ParentIsField)
                 {
-                    currentField = currentField.ParentField as FormField;
+                    currentField = currentField.ParentField;
                 }
                 page = currentField.ParentPage;
             }
@@ -306,10 +306,10 @@ namespace ElneRel.SmartDispo.BusinessObjects
             {
                 if (AttributeTypeID.HasValue)
                 {
-                    var ret = Entity;
-                    if (ret != null)
+                    var entity = Entity;
+                    if (entity != null)
                     {
-                        var returnValue = ret.GetAttributeContainer(AttributeTypeID.Value);
+                        var returnValue = entity.GetAttributeContainer(AttributeTypeID.Value);
                         // if not loaded yet, do so now
                         if (_firstLoad && returnValue != null)
                         {

@@ -556,10 +556,10 @@ namespace ElneRel.SmartDispo.BusinessObjects
 					{
 						// Adds every active type known to the database that is missing; with no
 						// helper nothing is added.
-						List<TrackerType> tiptypes = Common.DatabaseHelper != null ? Common.DatabaseHelper.GetTrackerTypes() : null;
-						if (tiptypes != null)
+						List<TrackerType> trackerTypes = Common.DatabaseHelper != null ? Common.DatabaseHelper.GetTrackerTypes() : null;
+						if (trackerTypes != null)
 						{
-							foreach (TrackerType tt in tiptypes)
+							foreach (TrackerType tt in trackerTypes)
 							{
 								if (tt.IsPassive == false && !HasTrackerType(tt.TrackerTypeID))
 									_trackerTypes.Add(new InventoryTrackerType() { TrackerTypeID = tt.TrackerTypeID });
