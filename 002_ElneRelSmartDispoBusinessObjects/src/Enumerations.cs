@@ -161,9 +161,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
       /// </summary>
       protected override List<string> GetValuePathFields()
       {
-         List<string> fields = new List<string>();
-
-         return fields;
+         return new List<string>();
       }
 
       protected override string GetPrimaryKey()

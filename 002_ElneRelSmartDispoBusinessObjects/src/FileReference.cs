@@ -152,9 +152,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
       protected override List<string> GetValuePathFields()
       {
          // This entity has no value path fields, so a new empty list is returned on each call.
-         List<string> fields = new List<string>();
-
-         return fields;
+         return new List<string>();
       }
 
       protected override string GetPrimaryKey()

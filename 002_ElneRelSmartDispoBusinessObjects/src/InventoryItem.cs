@@ -301,7 +301,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
         [IgnoreDataMember, XmlIgnore]
         public DateTime? LastReportDateLocal
         {
-            get { return (DateTime?)(LastReportDate != null ? LastReportDate.Value.ToLocalTime() : (DateTime?)null); }
+            get { return LastReportDate != null ? LastReportDate.Value.ToLocalTime() : (DateTime?)null; }
         }
         [IgnoreDataMember, XmlIgnore]
         public User LastReporterUser
