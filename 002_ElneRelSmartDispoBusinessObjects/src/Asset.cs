@@ -88,7 +88,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
             _parentCategory = null;
             _NotPlanable = false;
             _DefaultLocationID = null;
-            _AutoLocationMode = 1;
+            _AutoLocationMode = (int)AutoLocationModes.OnlyLocation;
             _ShowInInfo = false;
             _ProtectedAsset = false;
             _PlannedLocationID = null;
@@ -487,7 +487,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
             {
                 // Any mode other than 0 counts as enabled. Writes are ignored; AutoLocationMode is
                 // the field that is stored.
-                return (_AutoLocationMode != 0);
+                return (_AutoLocationMode != (int)AutoLocationModes.Off);
             }
             set
             {
