@@ -1,7 +1,7 @@
 namespace MetaService {
     
     /// <summary>
-    /// ResponseBase.Status as compared without a cast (ServiceClient.10.cs, which imports MetaService).
+    /// ResponseBase.Status as compared without a cast (ServiceClient.UnitsEnumerationsAndForms.cs, which imports MetaService).
     /// </summary>
     internal static class ServiceResultState {
         
