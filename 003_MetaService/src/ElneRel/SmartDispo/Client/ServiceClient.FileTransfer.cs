@@ -900,7 +900,7 @@ namespace ElneRel.SmartDispo.Client
             {
                 // -400 goes to the database error handler. The arguments are service, operation,
                 // status, message and stack trace, in that order for every case.
-                case -400:
+                case (int)MetaService.ResponseStatus.DatabaseError:
                     if (_onDatabaseError != null)
                     {
                         PropertyNotifyBase.CallDispatcherDelegate(_onDatabaseError, new object[] {
@@ -913,7 +913,7 @@ namespace ElneRel.SmartDispo.Client
                     }
                     break;
                 // -300 goes to the permission error handler.
-                case -300:
+                case (int)MetaService.ResponseStatus.PermissionError:
                     if (_onPermissionError != null)
                     {
                         PropertyNotifyBase.CallDispatcherDelegate(_onPermissionError, new object[] {
@@ -926,7 +926,7 @@ namespace ElneRel.SmartDispo.Client
                     }
                     break;
                 // -200 goes to the user-already-exists handler.
-                case -200:
+                case (int)MetaService.ResponseStatus.UserAlreadyExistsError:
                     if (_onUserAlreadyExistsError != null)
                     {
                         PropertyNotifyBase.CallDispatcherDelegate(_onUserAlreadyExistsError, new object[] {
@@ -939,7 +939,7 @@ namespace ElneRel.SmartDispo.Client
                     }
                     break;
                 // -100 goes to the session error handler.
-                case -100:
+                case (int)MetaService.ResponseStatus.SessionError:
                     if (_onSessionError != null)
                     {
                         PropertyNotifyBase.CallDispatcherDelegate(_onSessionError, new object[] {
@@ -952,7 +952,7 @@ namespace ElneRel.SmartDispo.Client
                     }
                     break;
                 // -10 goes to the generic service error handler.
-                case -10:
+                case (int)MetaService.ResponseStatus.NotSupportedError:
                     if (_onServiceError != null)
                     {
                         PropertyNotifyBase.CallDispatcherDelegate(_onServiceError, new object[] {
