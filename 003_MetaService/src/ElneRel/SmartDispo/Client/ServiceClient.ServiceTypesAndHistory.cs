@@ -789,8 +789,7 @@ namespace ElneRel.SmartDispo.Client
     /// <returns>Entity lock or null if no error</returns>
     public EntityLock GetLockEntity(EntityReference entity)
     {
-      var res = _GetLockEntity(entity).Result;
-      return (res);
+      return _GetLockEntity(entity).Result;
     }
 
     /// <summary>
@@ -802,8 +801,7 @@ namespace ElneRel.SmartDispo.Client
     {
       // ToEntityReference is evaluated before the worker runs, outside its try block. With a null
       // entity, this overload therefore throws to the caller instead of returning null.
-      var res = _GetLockEntity(entity.ToEntityReference()).Result;
-      return (res);
+      return _GetLockEntity(entity.ToEntityReference()).Result;
     }
     /// <summary>
     /// Get lock status for a single entity
@@ -923,8 +921,7 @@ namespace ElneRel.SmartDispo.Client
     /// <returns>Resulting entity lock or null if no error</returns>
     public EntityLock LockEntity(EntityReference entity)
     {
-      var res = _LockEntity(entity).Result;
-      return (res);
+      return _LockEntity(entity).Result;
     }
 
     /// <summary>
@@ -936,8 +933,7 @@ namespace ElneRel.SmartDispo.Client
     {
       // As with the other EntityBase overloads, the conversion runs outside the worker's try
       // block. A null entity therefore throws instead of returning null.
-      var res = _LockEntity(entity.ToEntityReference()).Result;
-      return (res);
+      return _LockEntity(entity.ToEntityReference()).Result;
     }
     /// <summary>
     /// Lock a single entity
@@ -1005,8 +1001,7 @@ namespace ElneRel.SmartDispo.Client
     {
       // This wrapper returns the worker's bool as it is. True means the service answered the
       // unlock with status 1.
-      var res = _UnlockEntity(entity).Result;
-      return (res);
+      return _UnlockEntity(entity).Result;
     }
 
     /// <summary>
@@ -1017,8 +1012,7 @@ namespace ElneRel.SmartDispo.Client
     public bool UnlockEntity(EntityBase entity)
     {
       // ToEntityReference runs before the worker, so a null entity throws to the caller.
-      var res = _UnlockEntity(entity.ToEntityReference()).Result;
-      return (res);
+      return _UnlockEntity(entity.ToEntityReference()).Result;
     }
 
     /// <summary>
