@@ -258,18 +258,18 @@ namespace ElneRel.SmartDispo.Client
                     response = assetClient.CreateAssetTimestamp(request);
                 }
 
-                AssetTimestamp updated = null;
+                AssetTimestamp created = null;
 
                 if (response.Status == 1)
                 {
-                    updated = response.AssetTimestamp;
+                    created = response.AssetTimestamp;
                 }
                 else
                 {
                     emitAssetServiceError("CreateAssetTimestamp", response);
                 }
 
-                return updated;
+                return created;
             }
             catch (Exception ex)
             {

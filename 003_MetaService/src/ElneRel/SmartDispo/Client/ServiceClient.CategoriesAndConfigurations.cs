@@ -290,14 +290,14 @@ namespace ElneRel.SmartDispo.Client
                 else
                     response = metaClient.GetConfigurations(req);
 
-                List<DTO.Configuration> map = null;
+                List<DTO.Configuration> configurations = null;
                 // Unlike the other workers, this one checks for a null response here. A null
                 // response counts as failure and is passed on to emitMetaServiceError as null.
                 if (response?.Status == MetaService.Enumerations.ErrorStatus.Success)
-                    map = response.Configurations;
+                    configurations = response.Configurations;
                 else
                     emitMetaServiceError("GetConfigurations", response);
-                return map;
+                return configurations;
             }
             catch (Exception exc)
             {
