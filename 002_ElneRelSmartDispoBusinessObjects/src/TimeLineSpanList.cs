@@ -36,7 +36,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
                 AssetID = asset.AssetID,
                 TimestampLocal = span.from,
                 OrderItemID = span.OrderItemID,
-                State = (int)span.spantype.typeid,
+                State = span.spantype.typeid,
                 ProcessingState = span.ProcessingState,
                 OwnerID = span.OwnerID,
                 LocationID = span.LocationID,
@@ -205,31 +205,31 @@ namespace ElneRel.SmartDispo.BusinessObjects
 
         public void JoinSpans(TimeLineSpan join, TimeLineSpan org)
         {
-            DateTime oldorgstart;
             DateTime neworgstart;
+            DateTime oldorgstart;
             // join ends exactly where org begins: org takes over join's start.
             if (join.until == org.from)
             {
-                oldorgstart = join.from;
-                neworgstart = org.from;
+                neworgstart = join.from;
+                oldorgstart = org.from;
 
-                Remove(oldorgstart);
-                org.from = oldorgstart;
+                Remove(neworgstart);
+                org.from = neworgstart;
                 // Change is given org's current start as the key, because org.from was already set
                 // to the new value.
-                Change(neworgstart, org);
+                Change(oldorgstart, org);
                 return;
             }
-            DateTime starttimeofendingspan;
+            DateTime joinend;
             // org ends exactly where join begins: org is extended to join's end.
             if (org.until == join.from)
             {
-                starttimeofendingspan = join.until;
+                joinend = join.until;
 
                 Remove(join.from);
 
                 TimeLineSpan copy = org.Copy(null);
-                copy.until = starttimeofendingspan;
+                copy.until = joinend;
                 Change(org.from, copy);
 
                 return;
@@ -258,12 +258,12 @@ namespace ElneRel.SmartDispo.BusinessObjects
             //Zeitraum ist frei
             if (join.until < org.from)
             {
-                // Despite its name, this holds join's start time, which becomes org's new start.
-                DateTime joinduration = join.from;
+                // join's start time becomes org's new start.
+                DateTime joinstart = join.from;
                 DateTime oldorgfrom = org.from;
-                Remove(joinduration);
+                Remove(joinstart);
                 TimeLineSpan copy = org.Copy(null);
-                copy.from = joinduration;
+                copy.from = joinstart;
                 Change(oldorgfrom, copy);
                 return;
             }
@@ -723,7 +723,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
                                 {
                                     // The span type is taken from the stored state minus one, so
                                     // state 0 stays the empty end mark.
-                                    insert.spantype = Common.DispoHelper.GetSpanType((int)oldstamp.State - 1);
+                                    insert.spantype = Common.DispoHelper.GetSpanType(oldstamp.State - 1);
                                 }
 
                                 if (list.ContainsKey(insert.from))
@@ -741,7 +741,6 @@ namespace ElneRel.SmartDispo.BusinessObjects
                 counter++;
                 oldstamp = stamp;
             }
-            int z = list.Count;
 
             //associate oldselected with new selectedspan
             if (oldSelectedSpan != null)
