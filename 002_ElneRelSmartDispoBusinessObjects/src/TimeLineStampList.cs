@@ -91,9 +91,9 @@ namespace ElneRel.SmartDispo.BusinessObjects
         public void RemoveCleanLowLevel(AssetTimestamp stamp, bool alwaysdirect = false)
         {
             // The key is the cleaned Timestamp, as every other method keys the list.
-            DateTime insertbefore = Common.DispoHelper?.CleanTime(stamp.Timestamp)??stamp.Timestamp;
+            DateTime key = Common.DispoHelper?.CleanTime(stamp.Timestamp)??stamp.Timestamp;
             Cache.DeleteAssetTimestamp(stamp, alwaysdirect);
-            stamplist.Remove(insertbefore);
+            stamplist.Remove(key);
         }
 
        private void RemoveStampIntern( DateTime date)
@@ -358,7 +358,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
                 if (old.AssetTimestampID == stamp.AssetTimestampID)
                 {
                     // Status 99 marks a deleted mark: the matching entry is removed.
-                    if (stamp.Status == 99)
+                    if (stamp.Status == (int)StatusValues.svDeleted)
                     {
                         stamplist.Remove(old.Timestamp);
                         return;
@@ -371,7 +371,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
             }
             // An unknown mark with status 99 is ignored; otherwise it replaces any mark at the
             // same time.
-            if (stamp.Status != 99)
+            if (stamp.Status != (int)StatusValues.svDeleted)
             {
                 if (stamplist.ContainsKey(stamp.Timestamp))
                 {
