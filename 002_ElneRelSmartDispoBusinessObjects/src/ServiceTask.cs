@@ -212,7 +212,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
                     return null;
 
                 if (this.Form.HasValue) {
-                    return (Form)Common.DatabaseHelper.GetEntity(EntityTypes.etForm, (long)this.Form.Value);
+                    return (Form)Common.DatabaseHelper.GetEntity(EntityTypes.etForm, this.Form.Value);
                 }
                 return null;
             }
@@ -427,7 +427,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
 
                 // AssetID is never nullable, so this lookup always runs when a helper is present,
                 // even for a task whose asset has not been set yet.
-                return (Asset)Common.DatabaseHelper.GetAsset(AssetID);
+                return Common.DatabaseHelper.GetAsset(AssetID);
             }
 		}
 
