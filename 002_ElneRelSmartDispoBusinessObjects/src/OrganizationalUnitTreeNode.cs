@@ -166,11 +166,11 @@ namespace ElneRel.SmartDispo.BusinessObjects
 
             _children.Clear();
 
-            foreach (var Children in _OrganizationalUnit.Children)
+            foreach (var child in _OrganizationalUnit.Children)
             {
-                _children.Add(new OrganizationalUnitTreeNode(Children, this)
+                _children.Add(new OrganizationalUnitTreeNode(child, this)
                 {
-                    IsSelected = SelectedOrgId.HasValue && Children.OrganizationalUnitID == SelectedOrgId.Value
+                    IsSelected = SelectedOrgId.HasValue && child.OrganizationalUnitID == SelectedOrgId.Value
                 });
             }
 
