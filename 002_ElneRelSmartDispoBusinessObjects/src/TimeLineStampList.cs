@@ -80,8 +80,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
             // Stores the value returned by the cache, which may differ from the stamp passed in.
             AssetTimestamp updated = Cache.UpdateAssetTimestamp(stamp);
             stamplist.Remove(oldstamp.Timestamp);
-            stamplist.Remove(stamp.Timestamp);
-            stamplist.Add(stamp.Timestamp, updated);
+            stamplist[stamp.Timestamp] = updated;
         }
 
         /// <summary>
@@ -364,8 +363,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
                         return;
                     }
                     stamplist.Remove(old.Timestamp);
-                    stamplist.Remove(stamp.Timestamp);
-                    stamplist.Add(stamp.Timestamp, stamp);
+                    stamplist[stamp.Timestamp] = stamp;
                     return;
                 }
             }
