@@ -802,7 +802,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
         public bool HasAnonymAttributeValues()
         {
             loadAttributes();
-            foreach (AttributeContainer ac in _attributeContainers.Values)
+            foreach (AttributeContainer ac in GetAttributeContainers().Values)
             {
                 if (ac.AttributeType.IsAnonym)
                 {
@@ -826,7 +826,7 @@ namespace ElneRel.SmartDispo.BusinessObjects
             
             // Clear attribute list
             Attributes.RemoveAll(a => a.AttributeType != null && a.AttributeType.IsAnonym);
-            foreach (AttributeContainer ac in _attributeContainers.Values)
+            foreach (AttributeContainer ac in GetAttributeContainers().Values)
             {
                 if (ac.AttributeType.IsAnonym)
                 {

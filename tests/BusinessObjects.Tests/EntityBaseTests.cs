@@ -95,6 +95,14 @@ namespace BusinessObjects.Tests {
       cleared.IntAttribute = 6;
       Assert.Empty(asset.Attributes);
 
+      // Records loaded with their values find and clear them before any container was asked for.
+      Func<Asset> load = () => new Asset { AssetID = 5, Attributes = new List<Attr> { new Attr { AttributeTypeID = 2, IntAttribute = 5 } } };
+      Assert.True(load().HasAnonymAttributeValues());
+      Asset loaded = load();
+      loaded.ClearAnonymAttributeValues();
+      Assert.Empty(loaded.Attributes);
+      Assert.False(loaded.HasAnonymAttributeValues());
+
       // A copy takes the values along, separate from the source.
       asset.SetAttributeValue(1, "kept");
       var copy = (Asset)asset.Clone();
