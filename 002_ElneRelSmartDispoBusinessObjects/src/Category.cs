@@ -230,10 +230,11 @@ namespace ElneRel.SmartDispo.BusinessObjects
         {
             get
             {
-                // The list is rebuilt only when the counts differ, so swapping one item for
+                // The list is built when missing (a deserialized category never ran the field
+                // initializer) and rebuilt only when the counts differ, so swapping one item for
                 // another of the same total count goes unnoticed until ChildrenChanged or
                 // ReorderAssets runs.
-                if ((Assets == null ? 0 : Assets.Count) + (Children == null ? 0 : Children.Count) != _treeChildren.Count)
+                if (_treeChildren == null || (Assets == null ? 0 : Assets.Count) + (Children == null ? 0 : Children.Count) != _treeChildren.Count)
                     GenerateTreeChildren();
                 return _treeChildren;
             }

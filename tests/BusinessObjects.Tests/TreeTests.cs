@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using ElneRel.SmartDispo.BusinessObjects;
 using Xunit;
 
@@ -31,6 +33,14 @@ namespace BusinessObjects.Tests {
       Assert.False(root.ContainsAsset(99));
       Assert.Equal(new[] { diggers }, root.GetParentCategories(21));
       Assert.Equal("Machines / Diggers", diggers.CategoryPath);
+
+      // A category that comes over the wire lists its children too.
+      var contract = new DataContractSerializer(typeof(Category));
+      var stream = new MemoryStream();
+      contract.WriteObject(stream, root);
+      stream.Position = 0;
+      var received = (Category)contract.ReadObject(stream);
+      Assert.Equal(new[] { "cranes", "Diggers" }, received.TreeChildren.Cast<Category>().Select(c => c.Name));
     }
 
     [Fact]
