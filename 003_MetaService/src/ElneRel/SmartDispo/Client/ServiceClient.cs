@@ -722,17 +722,26 @@ namespace ElneRel.SmartDispo.Client
                                                     if (state.FinalAction != null)
                                                         state.FinalAction();
                                                 }
+                                                else
+                                                    failRequest(sr, we);
                                             }
+                                            else
+                                                failRequest(sr, we);
                                         }
-                                        catch (Exception)
-                                        { }
+                                        catch (Exception ex)
+                                        {
+                                            failRequest(sr, ex);
+                                        }
                                     }
 
                             }
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
-
+                            // A 400 body that can't be read fails here; the request still ends, with
+                            // its error, unless its result or error was already handed on.
+                            if (sr != null && sr.state.Result == null && sr.state.Error == null)
+                                failRequest(sr, ex);
                         }
                     }
                 }
@@ -741,6 +750,16 @@ namespace ElneRel.SmartDispo.Client
                 if (!this._loaderThreadAbort)
                     Thread.Sleep(5);
             }
+        }
+
+        /// <summary>
+        /// Hands a failed request's error to its FinalAction, so the caller learns of the failure.
+        /// </summary>
+        private static void failRequest(ServiceRequest sr, Exception error)
+        {
+            sr.state.Error = error;
+            if (sr.state.FinalAction != null)
+                sr.state.FinalAction();
         }
 
 

@@ -3,7 +3,8 @@ using System;
 namespace ElneRel.SmartDispo.Client
 {
     /// <summary>
-    /// State carried with a queued request: the loader thread sets Result and then calls FinalAction.
+    /// State carried with a queued request: the loader thread sets Result, or Error when the request
+    /// fails, and then calls FinalAction.
     /// </summary>
     class ServiceUserState
     {
